@@ -5,7 +5,6 @@ using Xamarin.Forms.Xaml;
 
 namespace Ixmetro.Belrebex.ZValue
 {
-    [XamlFilePath("App.xaml")]
     public partial class App : Application
     {
         public App()

@@ -118,7 +118,7 @@ namespace Ixmetro.Belrebex.ZValue
 					}
 					// IsChild is recomputed on every age selection, so moving away from the
 					// youngest range clears it.
-					if (CurrentUserData.AgeValue == IWMAgeRanges.LessThan60Months)
+					if (CurrentUserData.AgeValue == IWMAgeRanges.From01To09)
 					{
 						IsChild = true;
 					}
@@ -139,20 +139,20 @@ namespace Ixmetro.Belrebex.ZValue
 					}
 					break;
 				case PageTypes.Height:
-					CurrentUserData.HeightValue = IWMHeight.GetHeightRange(value, IWMHeightRangesSpecificities.Revised);
+					CurrentUserData.HeightValue = IWMHeight.GetHeightRange(value, IWMHeightRangesSpecificities.DetailedFrom090To148);
 					break;
 				case PageTypes.Skill:
-					// Racing has no skier type of its own here; its equivalent value maps to
-					// Performance plus the Racing supplement.
-					if (value == IWMTypeOfSkier.GetEquivalentValue(IWMSkierTypeSupplements.Racing)) // For the racing value reset data to 'Performance' + 'Racing'
+					// The Racing tile's tag is the equivalent of Performance plus the Racing
+					// supplement, like the test dummy tag below.
+					if (value == IWMTypeOfSkier.GetEquivalentValue(IWMSkierTypes.III) + IWMTypeOfSkier.GetEquivalentValue(IWMSkierTypeSupplements.Plus)) // For the racing value reset data to 'Performance' + 'Racing'
 					{
-						CurrentUserData.TypeValue = IWMSkierTypes.Performance;
-						CurrentUserData.TypeSupplementValue = IWMSkierTypeSupplements.Racing;
+						CurrentUserData.TypeValue = IWMSkierTypes.III;
+						CurrentUserData.TypeSupplementValue = IWMSkierTypeSupplements.Plus;
 					}
-					else if (value == IWMTypeOfSkier.GetEquivalentValue(IWMSkierTypes.Beginner) + IWMTypeOfSkier.GetEquivalentValue(IWMSkierTypeSupplements.TestDummy)) // For the test dummy value reset data to 'Beginner' + 'Test dummy'
+					else if (value == IWMTypeOfSkier.GetEquivalentValue(IWMSkierTypes.I) + IWMTypeOfSkier.GetEquivalentValue(IWMSkierTypeSupplements.Minus)) // For the test dummy value reset data to 'Beginner' + 'Test dummy'
 					{
-						CurrentUserData.TypeValue = IWMSkierTypes.Beginner;
-						CurrentUserData.TypeSupplementValue = IWMSkierTypeSupplements.TestDummy;
+						CurrentUserData.TypeValue = IWMSkierTypes.I;
+						CurrentUserData.TypeSupplementValue = IWMSkierTypeSupplements.Minus;
 					}
 					else
 					{
@@ -245,44 +245,44 @@ namespace Ixmetro.Belrebex.ZValue
 			int heightUnit = 0;
 			// A failing preference read is ignored and leaves zero, which then falls back to the
 			// default.
-			try { heightUnit = Preferences.Get("CurrentHeightUnit", (int)IWMHeightUnits.Metric); }
+			try { heightUnit = Preferences.Get("CurrentHeightUnit", (int)IWMHeightUnits.Centimeter); }
 			catch (Exception) { }
 			// A stored zero is treated as unset and falls back to Metric; any other unknown value
 			// leaves CurrentHeightUnit at its previous value.
 			if (heightUnit == 0)
 			{
-				heightUnit = (int)IWMHeightUnits.Metric;
+				heightUnit = (int)IWMHeightUnits.Centimeter;
 			}
 
-			if (heightUnit == (int)IWMHeightUnits.Metric)
+			if (heightUnit == (int)IWMHeightUnits.Centimeter)
 			{
-				CurrentHeightUnit = IWMHeightUnits.Metric;
+				CurrentHeightUnit = IWMHeightUnits.Centimeter;
 			}
-			else if (heightUnit == (int)IWMHeightUnits.Imperial)
+			else if (heightUnit == (int)IWMHeightUnits.Foot)
 			{
-				CurrentHeightUnit = IWMHeightUnits.Imperial;
+				CurrentHeightUnit = IWMHeightUnits.Foot;
 			}
 			int weightUnit = 0;
-			try { weightUnit = Preferences.Get("CurrentWeightUnit", (int)IWMWeightUnits.Kilogrammes); }
+			try { weightUnit = Preferences.Get("CurrentWeightUnit", (int)IWMWeightUnits.Kilogram); }
 			catch (Exception) { }
 			// Zero falls back to kilogrammes; an unrecognised stored value leaves
 			// CurrentWeightUnit unchanged.
 			if(weightUnit == 0)
 			{
-				weightUnit = (int) IWMWeightUnits.Kilogrammes;
+				weightUnit = (int) IWMWeightUnits.Kilogram;
 			}
 
-			if (weightUnit == (int)IWMWeightUnits.Kilogrammes)
+			if (weightUnit == (int)IWMWeightUnits.Kilogram)
 			{
-				CurrentWeightUnit = IWMWeightUnits.Kilogrammes;
+				CurrentWeightUnit = IWMWeightUnits.Kilogram;
 			}
-			else if (weightUnit == (int)IWMWeightUnits.Pounds)
+			else if (weightUnit == (int)IWMWeightUnits.Pound)
 			{
-				CurrentWeightUnit = IWMWeightUnits.Pounds;
+				CurrentWeightUnit = IWMWeightUnits.Pound;
 			}
-			else if (weightUnit == (int)IWMWeightUnits.Stones)
+			else if (weightUnit == (int)IWMWeightUnits.Stone)
 			{
-				CurrentWeightUnit = IWMWeightUnits.Stones;
+				CurrentWeightUnit = IWMWeightUnits.Stone;
 			}
 			InExpertMode = Preferences.Get("InExpertMode", false);
 			SignatureText = Preferences.Get("SignatureText", Resources.UIStrings.TX446207);

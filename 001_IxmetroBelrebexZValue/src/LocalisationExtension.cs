@@ -12,22 +12,22 @@ namespace Ixmetro.Belrebex.ZValue
 			// Performance and Beginner texts regardless of type.
 			switch (typeSupplement)
 			{
-				case IWMSkierTypeSupplements.Racing:
+				case IWMSkierTypeSupplements.Plus:
 					value = Resources.UIStrings.TX446045;
 					break;
-				case IWMSkierTypeSupplements.TestDummy:
+				case IWMSkierTypeSupplements.Minus:
 					value = Resources.UIStrings.TX446047;
 					break;
 				case IWMSkierTypeSupplements.None:
 					switch (type)
 					{
-						case IWMSkierTypes.Performance:
+						case IWMSkierTypes.III:
 							value = Resources.UIStrings.TX446045;
 							break;
-						case IWMSkierTypes.Expert:
+						case IWMSkierTypes.II:
 							value = Resources.UIStrings.TX446046;
 							break;
-						case IWMSkierTypes.Beginner:
+						case IWMSkierTypes.I:
 							value = Resources.UIStrings.TX446047;
 							break;
 					}
@@ -43,13 +43,13 @@ namespace Ixmetro.Belrebex.ZValue
 			string value = string.Empty;
 			switch (type)
 			{
-				case IWMSkierTypes.Performance:
+				case IWMSkierTypes.III:
 					value = Resources.UIStrings.TX446051;
 					break;
-				case IWMSkierTypes.Expert:
+				case IWMSkierTypes.II:
 					value = Resources.UIStrings.TX446052;
 					break;
-				case IWMSkierTypes.Beginner:
+				case IWMSkierTypes.I:
 					value = Resources.UIStrings.TX446053;
 					break;
 			}

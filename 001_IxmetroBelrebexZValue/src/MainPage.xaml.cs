@@ -2,7 +2,6 @@ using Xamarin.Forms.Xaml;
 
 namespace Ixmetro.Belrebex.ZValue
 {
-	[XamlFilePath("MainPage.xaml")]
 	[System.ComponentModel.DesignTimeVisible(false)]
 	public partial class MainPage : Xamarin.Forms.ContentPage
 	{

@@ -1,9 +1,7 @@
-using Ixmetro.Resources;
-using Ixmetro.Belrebex.ZValue.Base;
 using Ixmetro.Belrebex.ZValue.Model;
 using Ixmetro.Belrebex.ZValue.Resources;
 using Ixmetro.SkiBindingAdjustment;
-using Ixmetro.SkiBindingAdjustment.Delegates;
+using ISO11088WeightMethod = Ixmetro.SkiBindingAdjustment.ISO11088WeightMethod;
 using SkiaSharp;
 using System;
 using System.Collections.Generic;
@@ -103,7 +101,7 @@ namespace Ixmetro.Belrebex.ZValue.Common
 						canvas.DrawText(LocalisationExtension.GetLongSkillDescription(AppData.CurrentUserData.TypeValue, AppData.CurrentUserData.TypeSupplementValue), continousMargin + positionX, verticalPosition, paintDescription);
 						verticalPosition += distanceHorizontal;
 						canvas.DrawText(soleLength + " :", continousMargin, verticalPosition, paintDescription);
-						canvas.DrawText(ISO11088WeightMethod.IWMSoleLength.GetDescription(AppData.CurrentUserData.SoleValue), continousMargin + positionX, verticalPosition, paintDescription);
+						canvas.DrawText(ISO11088WeightMethod.IWMSoleLength.GetDescription(AppData.CurrentUserData.SoleValue, ISO11088WeightMethod.IWMSoleLengthUnits.Millimeter), continousMargin + positionX, verticalPosition, paintDescription);
 						verticalPosition += distanceHorizontal;
 						verticalPosition += distanceHorizontal;
 						canvas.DrawText(UIStrings.TX446219 + " :", continousMargin, verticalPosition, paintDescription);

@@ -20,13 +20,13 @@ namespace Ixmetro.Belrebex.ZValue.Common
 
             if (AppData.InExpertMode)
             {
-                items.Add(new GridItem(LocalisationExtension.GetSkillDescriptionShort(IWMSkierTypes.Four, IWMSkierTypeSupplements.Minus) + "\n" + LocalisationExtension.GetSkillDescription(IWMSkierTypes.Four, IWMSkierTypeSupplements.Minus), String.Empty, "SelectSkierType", IWMTypeOfSkier.GetEquivalentValue(IWMSkierTypeSupplements.Minus), "DataSelection.SkierType1Minus"));
-                items.Add(new GridItem(LocalisationExtension.GetSkillDescriptionShort(IWMSkierTypes.Four, IWMSkierTypeSupplements.Standard) + "\n" + LocalisationExtension.GetSkillDescription(IWMSkierTypes.Four, IWMSkierTypeSupplements.Standard), String.Empty, "SelectSkierType", IWMTypeOfSkier.GetEquivalentValue(IWMSkierTypes.Four), "DataSelection.SkierType1"));
-                items.Add(new GridItem(LocalisationExtension.GetSkillDescriptionShort(IWMSkierTypes.Five, IWMSkierTypeSupplements.Standard) + "\n" + LocalisationExtension.GetSkillDescription(IWMSkierTypes.Five, IWMSkierTypeSupplements.Standard), String.Empty, "SelectSkierType", IWMTypeOfSkier.GetEquivalentValue(IWMSkierTypes.Five), "DataSelection.SkierType2"));
-                items.Add(new GridItem(LocalisationExtension.GetSkillDescriptionShort(IWMSkierTypes.Six, IWMSkierTypeSupplements.Standard) + "\n" + LocalisationExtension.GetSkillDescription(IWMSkierTypes.Six, IWMSkierTypeSupplements.Standard), String.Empty, "SelectSkierType", IWMTypeOfSkier.GetEquivalentValue(IWMSkierTypes.Six), "DataSelection.SkierType3"));
-                items.Add(new GridItem(LocalisationExtension.GetSkillDescriptionShort(IWMSkierTypes.Six, IWMSkierTypeSupplements.Plus) + "\n" + LocalisationExtension.GetSkillDescription(IWMSkierTypes.Six, IWMSkierTypeSupplements.Plus), String.Empty, "SelectSkierType", (short)(IWMTypeOfSkier.GetEquivalentValue(IWMSkierTypes.Six) + IWMTypeOfSkier.GetEquivalentValue(IWMSkierTypeSupplements.Plus)), "DataSelection.SkierType3Plus"));
+                items.Add(new GridItem(LocalisationExtension.GetSkillDescriptionShort(IWMSkierTypes.I, IWMSkierTypeSupplements.Minus) + "\n" + LocalisationExtension.GetSkillDescription(IWMSkierTypes.I, IWMSkierTypeSupplements.Minus), String.Empty, "SelectSkierType", (short)(IWMTypeOfSkier.GetEquivalentValue(IWMSkierTypes.I) + IWMTypeOfSkier.GetEquivalentValue(IWMSkierTypeSupplements.Minus)), "DataSelection.SkierType1Minus"));
+                items.Add(new GridItem(LocalisationExtension.GetSkillDescriptionShort(IWMSkierTypes.I, IWMSkierTypeSupplements.None) + "\n" + LocalisationExtension.GetSkillDescription(IWMSkierTypes.I, IWMSkierTypeSupplements.None), String.Empty, "SelectSkierType", IWMTypeOfSkier.GetEquivalentValue(IWMSkierTypes.I), "DataSelection.SkierType1"));
+                items.Add(new GridItem(LocalisationExtension.GetSkillDescriptionShort(IWMSkierTypes.II, IWMSkierTypeSupplements.None) + "\n" + LocalisationExtension.GetSkillDescription(IWMSkierTypes.II, IWMSkierTypeSupplements.None), String.Empty, "SelectSkierType", IWMTypeOfSkier.GetEquivalentValue(IWMSkierTypes.II), "DataSelection.SkierType2"));
+                items.Add(new GridItem(LocalisationExtension.GetSkillDescriptionShort(IWMSkierTypes.III, IWMSkierTypeSupplements.None) + "\n" + LocalisationExtension.GetSkillDescription(IWMSkierTypes.III, IWMSkierTypeSupplements.None), String.Empty, "SelectSkierType", IWMTypeOfSkier.GetEquivalentValue(IWMSkierTypes.III), "DataSelection.SkierType3"));
+                items.Add(new GridItem(LocalisationExtension.GetSkillDescriptionShort(IWMSkierTypes.III, IWMSkierTypeSupplements.Plus) + "\n" + LocalisationExtension.GetSkillDescription(IWMSkierTypes.III, IWMSkierTypeSupplements.Plus), String.Empty, "SelectSkierType", (short)(IWMTypeOfSkier.GetEquivalentValue(IWMSkierTypes.III) + IWMTypeOfSkier.GetEquivalentValue(IWMSkierTypeSupplements.Plus)), "DataSelection.SkierType3Plus"));
 
-                if(age == IWMAgeRanges.AgeUnder16)
+                if(age == IWMAgeRanges.From01To09)
                 {
                     items[0].State = GridItem.GridItemStates.Inactive;
                     items[4].State = GridItem.GridItemStates.Inactive;
@@ -34,13 +34,13 @@ namespace Ixmetro.Belrebex.ZValue.Common
 
                 switch (weight)
                 {
-                    case IWMWeightRanges.UpTo49:
-                    case IWMWeightRanges.To59:
-                    case IWMWeightRanges.To69:
+                    case IWMWeightRanges.From010To013:
+                    case IWMWeightRanges.From014To017:
+                    case IWMWeightRanges.From018To021:
                         items[3].State = GridItem.GridItemStates.Inactive;
                         items[4].State = GridItem.GridItemStates.Inactive;
 
-                        if(weight == IWMWeightRanges.UpTo49 || weight == IWMWeightRanges.To59)
+                        if(weight == IWMWeightRanges.From010To013 || weight == IWMWeightRanges.From014To017)
                         {
                             items[0].State = GridItem.GridItemStates.Inactive;
                         }
@@ -49,15 +49,15 @@ namespace Ixmetro.Belrebex.ZValue.Common
             }
             else
             {
-                items.Add(new GridItem(LocalisationExtension.GetSkillDescriptionShort(IWMSkierTypes.Four, IWMSkierTypeSupplements.Standard) + "\n" + LocalisationExtension.GetSkillDescription(IWMSkierTypes.Four, IWMSkierTypeSupplements.Standard), String.Empty, "SelectSkierType", IWMTypeOfSkier.GetEquivalentValue(IWMSkierTypes.Four), "DataSelection.SkierType1"));
-                items.Add(new GridItem(LocalisationExtension.GetSkillDescriptionShort(IWMSkierTypes.Five, IWMSkierTypeSupplements.Standard) + "\n" + LocalisationExtension.GetSkillDescription(IWMSkierTypes.Five, IWMSkierTypeSupplements.Standard), String.Empty, "SelectSkierType", IWMTypeOfSkier.GetEquivalentValue(IWMSkierTypes.Five), "DataSelection.SkierType2"));
-                items.Add(new GridItem(LocalisationExtension.GetSkillDescriptionShort(IWMSkierTypes.Six, IWMSkierTypeSupplements.Standard) + "\n" + LocalisationExtension.GetSkillDescription(IWMSkierTypes.Six, IWMSkierTypeSupplements.Standard), String.Empty, "SelectSkierType", IWMTypeOfSkier.GetEquivalentValue(IWMSkierTypes.Six), "DataSelection.SkierType3"));
+                items.Add(new GridItem(LocalisationExtension.GetSkillDescriptionShort(IWMSkierTypes.I, IWMSkierTypeSupplements.None) + "\n" + LocalisationExtension.GetSkillDescription(IWMSkierTypes.I, IWMSkierTypeSupplements.None), String.Empty, "SelectSkierType", IWMTypeOfSkier.GetEquivalentValue(IWMSkierTypes.I), "DataSelection.SkierType1"));
+                items.Add(new GridItem(LocalisationExtension.GetSkillDescriptionShort(IWMSkierTypes.II, IWMSkierTypeSupplements.None) + "\n" + LocalisationExtension.GetSkillDescription(IWMSkierTypes.II, IWMSkierTypeSupplements.None), String.Empty, "SelectSkierType", IWMTypeOfSkier.GetEquivalentValue(IWMSkierTypes.II), "DataSelection.SkierType2"));
+                items.Add(new GridItem(LocalisationExtension.GetSkillDescriptionShort(IWMSkierTypes.III, IWMSkierTypeSupplements.None) + "\n" + LocalisationExtension.GetSkillDescription(IWMSkierTypes.III, IWMSkierTypeSupplements.None), String.Empty, "SelectSkierType", IWMTypeOfSkier.GetEquivalentValue(IWMSkierTypes.III), "DataSelection.SkierType3"));
 
                 switch (weight)
                 {
-                    case IWMWeightRanges.UpTo49:
-                    case IWMWeightRanges.To59:
-                    case IWMWeightRanges.To69:
+                    case IWMWeightRanges.From010To013:
+                    case IWMWeightRanges.From014To017:
+                    case IWMWeightRanges.From018To021:
                         items[2].State = GridItem.GridItemStates.Inactive;
                         break;
                 }
@@ -78,29 +78,29 @@ namespace Ixmetro.Belrebex.ZValue.Common
             bool valid = false;
             var range = IWMValidation.GetValidSoleLengthValueRange(age, height, type, typeSupplement, weight);
 
-            valid = IWMSoleLength.GetEquivalentValue(IWMSoleLengthRanges.Five) >= range.Item1 && IWMSoleLength.GetEquivalentValue(IWMSoleLengthRanges.Five) <= range.Item2;
-            items.Add(new GridItem(IWMSoleLength.GetDescription(IWMSoleLengthRanges.Five, IWMSoleLengthUnits.Centimeters), String.Empty, "SelectSoleLength", IWMSoleLength.GetEquivalentValue(IWMSoleLengthRanges.Five), "DataSelection.SoleLength", 3F, valid ? GridItem.GridItemStates.Default : GridItem.GridItemStates.Inactive));
+            valid = IWMSoleLength.GetEquivalentValue(IWMSoleLengthRanges.From150To230) >= range.Item1 && IWMSoleLength.GetEquivalentValue(IWMSoleLengthRanges.From150To230) <= range.Item2;
+            items.Add(new GridItem(IWMSoleLength.GetDescription(IWMSoleLengthRanges.From150To230, IWMSoleLengthUnits.Millimeter), String.Empty, "SelectSoleLength", IWMSoleLength.GetEquivalentValue(IWMSoleLengthRanges.From150To230), "DataSelection.SoleLength", 3F, valid ? GridItem.GridItemStates.Active : GridItem.GridItemStates.Inactive));
 
-            valid = IWMSoleLength.GetEquivalentValue(IWMSoleLengthRanges.Ten) >= range.Item1 && IWMSoleLength.GetEquivalentValue(IWMSoleLengthRanges.Ten) <= range.Item2;
-            items.Add(new GridItem(IWMSoleLength.GetDescription(IWMSoleLengthRanges.Ten, IWMSoleLengthUnits.Centimeters), String.Empty, "SelectSoleLength", IWMSoleLength.GetEquivalentValue(IWMSoleLengthRanges.Ten), "DataSelection.SoleLength", 6F, valid ? GridItem.GridItemStates.Default : GridItem.GridItemStates.Inactive));
+            valid = IWMSoleLength.GetEquivalentValue(IWMSoleLengthRanges.From231To250) >= range.Item1 && IWMSoleLength.GetEquivalentValue(IWMSoleLengthRanges.From231To250) <= range.Item2;
+            items.Add(new GridItem(IWMSoleLength.GetDescription(IWMSoleLengthRanges.From231To250, IWMSoleLengthUnits.Millimeter), String.Empty, "SelectSoleLength", IWMSoleLength.GetEquivalentValue(IWMSoleLengthRanges.From231To250), "DataSelection.SoleLength", 6F, valid ? GridItem.GridItemStates.Active : GridItem.GridItemStates.Inactive));
 
-            valid = IWMSoleLength.GetEquivalentValue(IWMSoleLengthRanges.Twenty) >= range.Item1 && IWMSoleLength.GetEquivalentValue(IWMSoleLengthRanges.Twenty) <= range.Item2;
-            items.Add(new GridItem(IWMSoleLength.GetDescription(IWMSoleLengthRanges.Twenty, IWMSoleLengthUnits.Centimeters), String.Empty, "SelectSoleLength", IWMSoleLength.GetEquivalentValue(IWMSoleLengthRanges.Twenty), "DataSelection.SoleLength", 9F, valid ? GridItem.GridItemStates.Default : GridItem.GridItemStates.Inactive));
+            valid = IWMSoleLength.GetEquivalentValue(IWMSoleLengthRanges.From251To270) >= range.Item1 && IWMSoleLength.GetEquivalentValue(IWMSoleLengthRanges.From251To270) <= range.Item2;
+            items.Add(new GridItem(IWMSoleLength.GetDescription(IWMSoleLengthRanges.From251To270, IWMSoleLengthUnits.Millimeter), String.Empty, "SelectSoleLength", IWMSoleLength.GetEquivalentValue(IWMSoleLengthRanges.From251To270), "DataSelection.SoleLength", 9F, valid ? GridItem.GridItemStates.Active : GridItem.GridItemStates.Inactive));
 
-            valid = IWMSoleLength.GetEquivalentValue(IWMSoleLengthRanges.Thirty) >= range.Item1 && IWMSoleLength.GetEquivalentValue(IWMSoleLengthRanges.Thirty) <= range.Item2;
-            items.Add(new GridItem(IWMSoleLength.GetDescription(IWMSoleLengthRanges.Thirty, IWMSoleLengthUnits.Centimeters), String.Empty, "SelectSoleLength", IWMSoleLength.GetEquivalentValue(IWMSoleLengthRanges.Thirty), "DataSelection.SoleLength", 12F,  valid ? GridItem.GridItemStates.Default : GridItem.GridItemStates.Inactive));
+            valid = IWMSoleLength.GetEquivalentValue(IWMSoleLengthRanges.From271To290) >= range.Item1 && IWMSoleLength.GetEquivalentValue(IWMSoleLengthRanges.From271To290) <= range.Item2;
+            items.Add(new GridItem(IWMSoleLength.GetDescription(IWMSoleLengthRanges.From271To290, IWMSoleLengthUnits.Millimeter), String.Empty, "SelectSoleLength", IWMSoleLength.GetEquivalentValue(IWMSoleLengthRanges.From271To290), "DataSelection.SoleLength", 12F,  valid ? GridItem.GridItemStates.Active : GridItem.GridItemStates.Inactive));
 
-            valid = IWMSoleLength.GetEquivalentValue(IWMSoleLengthRanges.Fourty) >= range.Item1 && IWMSoleLength.GetEquivalentValue(IWMSoleLengthRanges.Fourty) <= range.Item2;
-            items.Add(new GridItem(IWMSoleLength.GetDescription(IWMSoleLengthRanges.Fourty, IWMSoleLengthUnits.Centimeters), String.Empty, "SelectSoleLength", IWMSoleLength.GetEquivalentValue(IWMSoleLengthRanges.Fourty), "DataSelection.SoleLength", 15F,  valid ? GridItem.GridItemStates.Default : GridItem.GridItemStates.Inactive));
+            valid = IWMSoleLength.GetEquivalentValue(IWMSoleLengthRanges.From291To310) >= range.Item1 && IWMSoleLength.GetEquivalentValue(IWMSoleLengthRanges.From291To310) <= range.Item2;
+            items.Add(new GridItem(IWMSoleLength.GetDescription(IWMSoleLengthRanges.From291To310, IWMSoleLengthUnits.Millimeter), String.Empty, "SelectSoleLength", IWMSoleLength.GetEquivalentValue(IWMSoleLengthRanges.From291To310), "DataSelection.SoleLength", 15F,  valid ? GridItem.GridItemStates.Active : GridItem.GridItemStates.Inactive));
 
-            valid = IWMSoleLength.GetEquivalentValue(IWMSoleLengthRanges.Fifty) >= range.Item1 && IWMSoleLength.GetEquivalentValue(IWMSoleLengthRanges.Fifty) <= range.Item2;
-            items.Add(new GridItem(IWMSoleLength.GetDescription(IWMSoleLengthRanges.Fifty, IWMSoleLengthUnits.Centimeters), String.Empty, "SelectSoleLength", IWMSoleLength.GetEquivalentValue(IWMSoleLengthRanges.Fifty), "DataSelection.SoleLength", 18F,  valid ? GridItem.GridItemStates.Default : GridItem.GridItemStates.Inactive));
+            valid = IWMSoleLength.GetEquivalentValue(IWMSoleLengthRanges.From311To330) >= range.Item1 && IWMSoleLength.GetEquivalentValue(IWMSoleLengthRanges.From311To330) <= range.Item2;
+            items.Add(new GridItem(IWMSoleLength.GetDescription(IWMSoleLengthRanges.From311To330, IWMSoleLengthUnits.Millimeter), String.Empty, "SelectSoleLength", IWMSoleLength.GetEquivalentValue(IWMSoleLengthRanges.From311To330), "DataSelection.SoleLength", 18F,  valid ? GridItem.GridItemStates.Active : GridItem.GridItemStates.Inactive));
 
-            valid = IWMSoleLength.GetEquivalentValue(IWMSoleLengthRanges.Sixty) >= range.Item1 && IWMSoleLength.GetEquivalentValue(IWMSoleLengthRanges.Sixty) <= range.Item2;
-            items.Add(new GridItem(IWMSoleLength.GetDescription(IWMSoleLengthRanges.Sixty, IWMSoleLengthUnits.Centimeters), String.Empty, "SelectSoleLength", IWMSoleLength.GetEquivalentValue(IWMSoleLengthRanges.Sixty), "DataSelection.SoleLength", 21F,  valid ? GridItem.GridItemStates.Default : GridItem.GridItemStates.Inactive));
+            valid = IWMSoleLength.GetEquivalentValue(IWMSoleLengthRanges.From331To350) >= range.Item1 && IWMSoleLength.GetEquivalentValue(IWMSoleLengthRanges.From331To350) <= range.Item2;
+            items.Add(new GridItem(IWMSoleLength.GetDescription(IWMSoleLengthRanges.From331To350, IWMSoleLengthUnits.Millimeter), String.Empty, "SelectSoleLength", IWMSoleLength.GetEquivalentValue(IWMSoleLengthRanges.From331To350), "DataSelection.SoleLength", 21F,  valid ? GridItem.GridItemStates.Active : GridItem.GridItemStates.Inactive));
 
-            valid = IWMSoleLength.GetEquivalentValue(IWMSoleLengthRanges.Seventy) >= range.Item1 && IWMSoleLength.GetEquivalentValue(IWMSoleLengthRanges.Seventy) <= range.Item2;
-            items.Add(new GridItem(IWMSoleLength.GetDescription(IWMSoleLengthRanges.Seventy, IWMSoleLengthUnits.Centimeters), String.Empty, "SelectSoleLength", IWMSoleLength.GetEquivalentValue(IWMSoleLengthRanges.Seventy), "DataSelection.SoleLength", 25F,  valid ? GridItem.GridItemStates.Default : GridItem.GridItemStates.Inactive));
+            valid = IWMSoleLength.GetEquivalentValue(IWMSoleLengthRanges.From351To400) >= range.Item1 && IWMSoleLength.GetEquivalentValue(IWMSoleLengthRanges.From351To400) <= range.Item2;
+            items.Add(new GridItem(IWMSoleLength.GetDescription(IWMSoleLengthRanges.From351To400, IWMSoleLengthUnits.Millimeter), String.Empty, "SelectSoleLength", IWMSoleLength.GetEquivalentValue(IWMSoleLengthRanges.From351To400), "DataSelection.SoleLength", 25F,  valid ? GridItem.GridItemStates.Active : GridItem.GridItemStates.Inactive));
 
 
             return items;
@@ -152,7 +152,7 @@ namespace Ixmetro.Belrebex.ZValue.Common
                         returnValue = 1;
                         break;
 
-                    case IWMInitialValueTypes.Skiertype:
+                    case IWMInitialValueTypes.TypeOfSkier:
                         initialValueErrorType = UIStrings.TX446044;
                         AppData.CurrentPageType = AppData.PageTypes.Skill;
                         returnValue = 2;
@@ -164,7 +164,7 @@ namespace Ixmetro.Belrebex.ZValue.Common
                         returnValue = 4;
                         break;
 
-                    case IWMInitialValueTypes.SkieTypeSuppliment:
+                    case IWMInitialValueTypes.TypeOfSkierSupplement:
                         initialValueErrorType = UIStrings.TX446044;
                         AppData.CurrentPageType = AppData.PageTypes.Skill;
                         returnValue = 2;

@@ -2,12 +2,11 @@ using System.ComponentModel;
 using System.Linq;
 using System.Windows.Input;
 using Ixmetro.Belrebex.ZValue.Common;
-using Ixmetro.Belrebex.ZValue.Common.Converter;
 using Ixmetro.Belrebex.ZValue.Model;
 using Ixmetro.Belrebex.ZValue.Resources;
 using Ixmetro.Belrebex.ZValue.Views;
 using Ixmetro.SkiBindingAdjustment;
-using Ixmetro.Style;
+using ISO11088WeightMethod = Ixmetro.SkiBindingAdjustment.ISO11088WeightMethod;
 using Xamarin.Forms;
 using System.Collections.ObjectModel;
 
@@ -109,13 +108,13 @@ namespace Ixmetro.Belrebex.ZValue.ViewModels
                             // type.
                             if (stepBackTo == AppData.PageTypes.Skill)
                             {
-                                AppData.CurrentUserData.TypeValue = ISO11088WeightMethod.IWMSkierTypes.Undefined;
-                                AppData.CurrentUserData.TypeSupplementValue = ISO11088WeightMethod.IWMSkierTypeSupplements.Undefined;
-                                AppData.CurrentUserData.SoleValue = ISO11088WeightMethod.IWMSoleLengthRanges.Undefined;
+                                AppData.CurrentUserData.TypeValue = ISO11088WeightMethod.IWMSkierTypes.None;
+                                AppData.CurrentUserData.TypeSupplementValue = ISO11088WeightMethod.IWMSkierTypeSupplements.None;
+                                AppData.CurrentUserData.SoleValue = ISO11088WeightMethod.IWMSoleLengthRanges.None;
                             }
                             else if (stepBackTo == AppData.PageTypes.SoleLength)
                             {
-                                AppData.CurrentUserData.SoleValue = ISO11088WeightMethod.IWMSoleLengthRanges.Undefined;
+                                AppData.CurrentUserData.SoleValue = ISO11088WeightMethod.IWMSoleLengthRanges.None;
                             }
                         }
                         // Every data page reuses DataSelectionView; a Summary result opens
@@ -142,11 +141,11 @@ namespace Ixmetro.Belrebex.ZValue.ViewModels
                 // Age always offers the same three ranges; each tag is the equivalent value of its
                 // range.
                 case AppData.PageTypes.Age:
-                    Items.Add(new GridItem(ISO11088WeightMethod.IWMAge.GetDescription(ISO11088WeightMethod.IWMAgeRanges.T100, true, false) + " " + UIStrings.TX446048, string.Empty, "AgeSelected", ISO11088WeightMethod.IWMAge.GetEquivalentValue(ISO11088WeightMethod.IWMAgeRanges.T100), "DataSelection.Age1"));
-                    Items.Add(new GridItem(ISO11088WeightMethod.IWMAge.GetDescription(ISO11088WeightMethod.IWMAgeRanges.T200, true, false) + " " + UIStrings.TX446048, string.Empty, "AgeSelected", ISO11088WeightMethod.IWMAge.GetEquivalentValue(ISO11088WeightMethod.IWMAgeRanges.T200), "DataSelection.Age2"));
-                    Items.Add(new GridItem(ISO11088WeightMethod.IWMAge.GetDescription(ISO11088WeightMethod.IWMAgeRanges.T300, true, false) + " " + UIStrings.TX446048, string.Empty, "AgeSelected", ISO11088WeightMethod.IWMAge.GetEquivalentValue(ISO11088WeightMethod.IWMAgeRanges.T300), "DataSelection.Age3"));
+                    Items.Add(new GridItem(ISO11088WeightMethod.IWMAge.GetDescription(ISO11088WeightMethod.IWMAgeRanges.From01To09, true, false) + " " + UIStrings.TX446048, string.Empty, "AgeSelected", ISO11088WeightMethod.IWMAge.GetEquivalentValue(ISO11088WeightMethod.IWMAgeRanges.From01To09), "DataSelection.Age1"));
+                    Items.Add(new GridItem(ISO11088WeightMethod.IWMAge.GetDescription(ISO11088WeightMethod.IWMAgeRanges.From10To49, true, false) + " " + UIStrings.TX446048, string.Empty, "AgeSelected", ISO11088WeightMethod.IWMAge.GetEquivalentValue(ISO11088WeightMethod.IWMAgeRanges.From10To49), "DataSelection.Age2"));
+                    Items.Add(new GridItem(ISO11088WeightMethod.IWMAge.GetDescription(ISO11088WeightMethod.IWMAgeRanges.From50To99, true, false) + " " + UIStrings.TX446048, string.Empty, "AgeSelected", ISO11088WeightMethod.IWMAge.GetEquivalentValue(ISO11088WeightMethod.IWMAgeRanges.From50To99), "DataSelection.Age3"));
 
-                    if (AppData.CurrentUserData.AgeValue != ISO11088WeightMethod.IWMAgeRanges.Undefined)
+                    if (AppData.CurrentUserData.AgeValue != ISO11088WeightMethod.IWMAgeRanges.None)
                         Items.First(x =>
                             x.Tag == ISO11088WeightMethod.IWMAge.GetEquivalentValue(AppData.CurrentUserData.AgeValue)).State = GridItem.GridItemStates.Selected;
 
@@ -154,21 +153,21 @@ namespace Ixmetro.Belrebex.ZValue.ViewModels
                 // Weight always offers the same thirteen ranges, with labels in the current weight
                 // unit. Tags are compared with the stored value through GetEquivalentValue.
                 case AppData.PageTypes.Weight:
-                    Items.Add(new GridItem(ISO11088WeightMethod.IWMWeight.GetDescription(ISO11088WeightMethod.IWMWeightRanges.T100, AppData.CurrentWeightUnit), string.Empty, "WeightSelected", ISO11088WeightMethod.IWMWeight.GetEquivalentValue(ISO11088WeightMethod.IWMWeightRanges.T100), "DataSelection.Weight", 1));
-                    Items.Add(new GridItem(ISO11088WeightMethod.IWMWeight.GetDescription(ISO11088WeightMethod.IWMWeightRanges.T200, AppData.CurrentWeightUnit), string.Empty, "WeightSelected", ISO11088WeightMethod.IWMWeight.GetEquivalentValue(ISO11088WeightMethod.IWMWeightRanges.T200), "DataSelection.Weight", 3));
-                    Items.Add(new GridItem(ISO11088WeightMethod.IWMWeight.GetDescription(ISO11088WeightMethod.IWMWeightRanges.T300, AppData.CurrentWeightUnit), string.Empty, "WeightSelected", ISO11088WeightMethod.IWMWeight.GetEquivalentValue(ISO11088WeightMethod.IWMWeightRanges.T300), "DataSelection.Weight", 5));
-                    Items.Add(new GridItem(ISO11088WeightMethod.IWMWeight.GetDescription(ISO11088WeightMethod.IWMWeightRanges.T400, AppData.CurrentWeightUnit), string.Empty, "WeightSelected", ISO11088WeightMethod.IWMWeight.GetEquivalentValue(ISO11088WeightMethod.IWMWeightRanges.T400), "DataSelection.Weight", 7));
-                    Items.Add(new GridItem(ISO11088WeightMethod.IWMWeight.GetDescription(ISO11088WeightMethod.IWMWeightRanges.T500, AppData.CurrentWeightUnit), string.Empty, "WeightSelected", ISO11088WeightMethod.IWMWeight.GetEquivalentValue(ISO11088WeightMethod.IWMWeightRanges.T500), "DataSelection.Weight", 9));
-                    Items.Add(new GridItem(ISO11088WeightMethod.IWMWeight.GetDescription(ISO11088WeightMethod.IWMWeightRanges.T600, AppData.CurrentWeightUnit), string.Empty, "WeightSelected", ISO11088WeightMethod.IWMWeight.GetEquivalentValue(ISO11088WeightMethod.IWMWeightRanges.T600), "DataSelection.Weight", 11));
-                    Items.Add(new GridItem(ISO11088WeightMethod.IWMWeight.GetDescription(ISO11088WeightMethod.IWMWeightRanges.T700, AppData.CurrentWeightUnit), string.Empty, "WeightSelected", ISO11088WeightMethod.IWMWeight.GetEquivalentValue(ISO11088WeightMethod.IWMWeightRanges.T700), "DataSelection.Weight", 13));
-                    Items.Add(new GridItem(ISO11088WeightMethod.IWMWeight.GetDescription(ISO11088WeightMethod.IWMWeightRanges.T800, AppData.CurrentWeightUnit), string.Empty, "WeightSelected", ISO11088WeightMethod.IWMWeight.GetEquivalentValue(ISO11088WeightMethod.IWMWeightRanges.T800), "DataSelection.Weight", 15));
-                    Items.Add(new GridItem(ISO11088WeightMethod.IWMWeight.GetDescription(ISO11088WeightMethod.IWMWeightRanges.T900, AppData.CurrentWeightUnit), string.Empty, "WeightSelected", ISO11088WeightMethod.IWMWeight.GetEquivalentValue(ISO11088WeightMethod.IWMWeightRanges.T900), "DataSelection.Weight", 17));
-                    Items.Add(new GridItem(ISO11088WeightMethod.IWMWeight.GetDescription(ISO11088WeightMethod.IWMWeightRanges.T1000, AppData.CurrentWeightUnit), string.Empty, "WeightSelected", ISO11088WeightMethod.IWMWeight.GetEquivalentValue(ISO11088WeightMethod.IWMWeightRanges.T1000), "DataSelection.Weight", 19));
-                    Items.Add(new GridItem(ISO11088WeightMethod.IWMWeight.GetDescription(ISO11088WeightMethod.IWMWeightRanges.T1100, AppData.CurrentWeightUnit), string.Empty, "WeightSelected", ISO11088WeightMethod.IWMWeight.GetEquivalentValue(ISO11088WeightMethod.IWMWeightRanges.T1100), "DataSelection.Weight", 21));
-                    Items.Add(new GridItem(ISO11088WeightMethod.IWMWeight.GetDescription(ISO11088WeightMethod.IWMWeightRanges.T1200, AppData.CurrentWeightUnit), string.Empty, "WeightSelected", ISO11088WeightMethod.IWMWeight.GetEquivalentValue(ISO11088WeightMethod.IWMWeightRanges.T1200), "DataSelection.Weight", 23));
-                    Items.Add(new GridItem(ISO11088WeightMethod.IWMWeight.GetDescription(ISO11088WeightMethod.IWMWeightRanges.T1300, AppData.CurrentWeightUnit), string.Empty, "WeightSelected", ISO11088WeightMethod.IWMWeight.GetEquivalentValue(ISO11088WeightMethod.IWMWeightRanges.T1300), "DataSelection.Weight", 25));
+                    Items.Add(new GridItem(ISO11088WeightMethod.IWMWeight.GetDescription(ISO11088WeightMethod.IWMWeightRanges.From010To013, AppData.CurrentWeightUnit), string.Empty, "WeightSelected", ISO11088WeightMethod.IWMWeight.GetEquivalentValue(ISO11088WeightMethod.IWMWeightRanges.From010To013), "DataSelection.Weight", 1));
+                    Items.Add(new GridItem(ISO11088WeightMethod.IWMWeight.GetDescription(ISO11088WeightMethod.IWMWeightRanges.From014To017, AppData.CurrentWeightUnit), string.Empty, "WeightSelected", ISO11088WeightMethod.IWMWeight.GetEquivalentValue(ISO11088WeightMethod.IWMWeightRanges.From014To017), "DataSelection.Weight", 3));
+                    Items.Add(new GridItem(ISO11088WeightMethod.IWMWeight.GetDescription(ISO11088WeightMethod.IWMWeightRanges.From018To021, AppData.CurrentWeightUnit), string.Empty, "WeightSelected", ISO11088WeightMethod.IWMWeight.GetEquivalentValue(ISO11088WeightMethod.IWMWeightRanges.From018To021), "DataSelection.Weight", 5));
+                    Items.Add(new GridItem(ISO11088WeightMethod.IWMWeight.GetDescription(ISO11088WeightMethod.IWMWeightRanges.From022To025, AppData.CurrentWeightUnit), string.Empty, "WeightSelected", ISO11088WeightMethod.IWMWeight.GetEquivalentValue(ISO11088WeightMethod.IWMWeightRanges.From022To025), "DataSelection.Weight", 7));
+                    Items.Add(new GridItem(ISO11088WeightMethod.IWMWeight.GetDescription(ISO11088WeightMethod.IWMWeightRanges.From026To030, AppData.CurrentWeightUnit), string.Empty, "WeightSelected", ISO11088WeightMethod.IWMWeight.GetEquivalentValue(ISO11088WeightMethod.IWMWeightRanges.From026To030), "DataSelection.Weight", 9));
+                    Items.Add(new GridItem(ISO11088WeightMethod.IWMWeight.GetDescription(ISO11088WeightMethod.IWMWeightRanges.From031To035, AppData.CurrentWeightUnit), string.Empty, "WeightSelected", ISO11088WeightMethod.IWMWeight.GetEquivalentValue(ISO11088WeightMethod.IWMWeightRanges.From031To035), "DataSelection.Weight", 11));
+                    Items.Add(new GridItem(ISO11088WeightMethod.IWMWeight.GetDescription(ISO11088WeightMethod.IWMWeightRanges.From036To041, AppData.CurrentWeightUnit), string.Empty, "WeightSelected", ISO11088WeightMethod.IWMWeight.GetEquivalentValue(ISO11088WeightMethod.IWMWeightRanges.From036To041), "DataSelection.Weight", 13));
+                    Items.Add(new GridItem(ISO11088WeightMethod.IWMWeight.GetDescription(ISO11088WeightMethod.IWMWeightRanges.From042To048, AppData.CurrentWeightUnit), string.Empty, "WeightSelected", ISO11088WeightMethod.IWMWeight.GetEquivalentValue(ISO11088WeightMethod.IWMWeightRanges.From042To048), "DataSelection.Weight", 15));
+                    Items.Add(new GridItem(ISO11088WeightMethod.IWMWeight.GetDescription(ISO11088WeightMethod.IWMWeightRanges.From049To057, AppData.CurrentWeightUnit), string.Empty, "WeightSelected", ISO11088WeightMethod.IWMWeight.GetEquivalentValue(ISO11088WeightMethod.IWMWeightRanges.From049To057), "DataSelection.Weight", 17));
+                    Items.Add(new GridItem(ISO11088WeightMethod.IWMWeight.GetDescription(ISO11088WeightMethod.IWMWeightRanges.From058To066, AppData.CurrentWeightUnit), string.Empty, "WeightSelected", ISO11088WeightMethod.IWMWeight.GetEquivalentValue(ISO11088WeightMethod.IWMWeightRanges.From058To066), "DataSelection.Weight", 19));
+                    Items.Add(new GridItem(ISO11088WeightMethod.IWMWeight.GetDescription(ISO11088WeightMethod.IWMWeightRanges.From067To078, AppData.CurrentWeightUnit), string.Empty, "WeightSelected", ISO11088WeightMethod.IWMWeight.GetEquivalentValue(ISO11088WeightMethod.IWMWeightRanges.From067To078), "DataSelection.Weight", 21));
+                    Items.Add(new GridItem(ISO11088WeightMethod.IWMWeight.GetDescription(ISO11088WeightMethod.IWMWeightRanges.From079To094, AppData.CurrentWeightUnit), string.Empty, "WeightSelected", ISO11088WeightMethod.IWMWeight.GetEquivalentValue(ISO11088WeightMethod.IWMWeightRanges.From079To094), "DataSelection.Weight", 23));
+                    Items.Add(new GridItem(ISO11088WeightMethod.IWMWeight.GetDescription(ISO11088WeightMethod.IWMWeightRanges.From095To150, AppData.CurrentWeightUnit), string.Empty, "WeightSelected", ISO11088WeightMethod.IWMWeight.GetEquivalentValue(ISO11088WeightMethod.IWMWeightRanges.From095To150), "DataSelection.Weight", 25));
 
-                    if (AppData.CurrentUserData.WeightValue != ISO11088WeightMethod.IWMWeightRanges.Undefined)
+                    if (AppData.CurrentUserData.WeightValue != ISO11088WeightMethod.IWMWeightRanges.None)
                         Items.First(x =>
                             x.Tag == ISO11088WeightMethod.IWMWeight.GetEquivalentValue(AppData.CurrentUserData.WeightValue))
                                 .State = GridItem.GridItemStates.Selected;
@@ -176,20 +175,20 @@ namespace Ixmetro.Belrebex.ZValue.ViewModels
                 // Height labels use the current height unit. A stored height is found by its
                 // equivalent value, so it must be one of the ranges listed here.
                 case AppData.PageTypes.Height:
-                    Items.Add(new GridItem(ISO11088WeightMethod.IWMHeight.GetDescription(ISO11088WeightMethod.IWMHeightRanges.T100, AppData.CurrentHeightUnit, true, true, false), string.Empty, "HeightSelected", ISO11088WeightMethod.IWMHeight.GetEquivalentValue(ISO11088WeightMethod.IWMHeightRanges.T100), "DataSelection.Height", 2));
-                    Items.Add(new GridItem(ISO11088WeightMethod.IWMHeight.GetDescription(ISO11088WeightMethod.IWMHeightRanges.T200, AppData.CurrentHeightUnit, true, true, false), string.Empty, "HeightSelected", ISO11088WeightMethod.IWMHeight.GetEquivalentValue(ISO11088WeightMethod.IWMHeightRanges.T200), "DataSelection.Height", 4));
-                    Items.Add(new GridItem(ISO11088WeightMethod.IWMHeight.GetDescription(ISO11088WeightMethod.IWMHeightRanges.T300, AppData.CurrentHeightUnit, true, true, false), string.Empty, "HeightSelected", ISO11088WeightMethod.IWMHeight.GetEquivalentValue(ISO11088WeightMethod.IWMHeightRanges.T300), "DataSelection.Height", 6));
-                    Items.Add(new GridItem(ISO11088WeightMethod.IWMHeight.GetDescription(ISO11088WeightMethod.IWMHeightRanges.T400, AppData.CurrentHeightUnit, true, true, false), string.Empty, "HeightSelected", ISO11088WeightMethod.IWMHeight.GetEquivalentValue(ISO11088WeightMethod.IWMHeightRanges.T400), "DataSelection.Height", 8));
-                    Items.Add(new GridItem(ISO11088WeightMethod.IWMHeight.GetDescription(ISO11088WeightMethod.IWMHeightRanges.T500, AppData.CurrentHeightUnit, true, true, false), string.Empty, "HeightSelected", ISO11088WeightMethod.IWMHeight.GetEquivalentValue(ISO11088WeightMethod.IWMHeightRanges.T500), "DataSelection.Height", 10));
-                    Items.Add(new GridItem(ISO11088WeightMethod.IWMHeight.GetDescription(ISO11088WeightMethod.IWMHeightRanges.T600, AppData.CurrentHeightUnit, true, true, false), string.Empty, "HeightSelected", ISO11088WeightMethod.IWMHeight.GetEquivalentValue(ISO11088WeightMethod.IWMHeightRanges.T600), "DataSelection.Height", 12));
-                    Items.Add(new GridItem(ISO11088WeightMethod.IWMHeight.GetDescription(ISO11088WeightMethod.IWMHeightRanges.T700, AppData.CurrentHeightUnit, true, true, false), string.Empty, "HeightSelected", ISO11088WeightMethod.IWMHeight.GetEquivalentValue(ISO11088WeightMethod.IWMHeightRanges.T700), "DataSelection.Height", 14));
-                    Items.Add(new GridItem(ISO11088WeightMethod.IWMHeight.GetDescription(ISO11088WeightMethod.IWMHeightRanges.T900, AppData.CurrentHeightUnit, true, true, false), string.Empty, "HeightSelected", ISO11088WeightMethod.IWMHeight.GetEquivalentValue(ISO11088WeightMethod.IWMHeightRanges.T900), "DataSelection.Height", 16));
-                    Items.Add(new GridItem(ISO11088WeightMethod.IWMHeight.GetDescription(ISO11088WeightMethod.IWMHeightRanges.T1000, AppData.CurrentHeightUnit, true, true, false), string.Empty, "HeightSelected", ISO11088WeightMethod.IWMHeight.GetEquivalentValue(ISO11088WeightMethod.IWMHeightRanges.T1000), "DataSelection.Height", 18));
-                    Items.Add(new GridItem(ISO11088WeightMethod.IWMHeight.GetDescription(ISO11088WeightMethod.IWMHeightRanges.T1100, AppData.CurrentHeightUnit, true, true, false), string.Empty, "HeightSelected", ISO11088WeightMethod.IWMHeight.GetEquivalentValue(ISO11088WeightMethod.IWMHeightRanges.T1100), "DataSelection.Height", 20));
-                    Items.Add(new GridItem(ISO11088WeightMethod.IWMHeight.GetDescription(ISO11088WeightMethod.IWMHeightRanges.T1200, AppData.CurrentHeightUnit, true, true, false), string.Empty, "HeightSelected", ISO11088WeightMethod.IWMHeight.GetEquivalentValue(ISO11088WeightMethod.IWMHeightRanges.T1200), "DataSelection.Height", 22));
-                    Items.Add(new GridItem(ISO11088WeightMethod.IWMHeight.GetDescription(ISO11088WeightMethod.IWMHeightRanges.T1300, AppData.CurrentHeightUnit, true, true, false), string.Empty, "HeightSelected", ISO11088WeightMethod.IWMHeight.GetEquivalentValue(ISO11088WeightMethod.IWMHeightRanges.T1300), "DataSelection.Height", 25));
+                    Items.Add(new GridItem(ISO11088WeightMethod.IWMHeight.GetDescription(ISO11088WeightMethod.IWMHeightRanges.From050To089, AppData.CurrentHeightUnit, true, true, false), string.Empty, "HeightSelected", ISO11088WeightMethod.IWMHeight.GetEquivalentValue(ISO11088WeightMethod.IWMHeightRanges.From050To089), "DataSelection.Height", 2));
+                    Items.Add(new GridItem(ISO11088WeightMethod.IWMHeight.GetDescription(ISO11088WeightMethod.IWMHeightRanges.From090To099, AppData.CurrentHeightUnit, true, true, false), string.Empty, "HeightSelected", ISO11088WeightMethod.IWMHeight.GetEquivalentValue(ISO11088WeightMethod.IWMHeightRanges.From090To099), "DataSelection.Height", 4));
+                    Items.Add(new GridItem(ISO11088WeightMethod.IWMHeight.GetDescription(ISO11088WeightMethod.IWMHeightRanges.From100To109, AppData.CurrentHeightUnit, true, true, false), string.Empty, "HeightSelected", ISO11088WeightMethod.IWMHeight.GetEquivalentValue(ISO11088WeightMethod.IWMHeightRanges.From100To109), "DataSelection.Height", 6));
+                    Items.Add(new GridItem(ISO11088WeightMethod.IWMHeight.GetDescription(ISO11088WeightMethod.IWMHeightRanges.From110To119, AppData.CurrentHeightUnit, true, true, false), string.Empty, "HeightSelected", ISO11088WeightMethod.IWMHeight.GetEquivalentValue(ISO11088WeightMethod.IWMHeightRanges.From110To119), "DataSelection.Height", 8));
+                    Items.Add(new GridItem(ISO11088WeightMethod.IWMHeight.GetDescription(ISO11088WeightMethod.IWMHeightRanges.From120To129, AppData.CurrentHeightUnit, true, true, false), string.Empty, "HeightSelected", ISO11088WeightMethod.IWMHeight.GetEquivalentValue(ISO11088WeightMethod.IWMHeightRanges.From120To129), "DataSelection.Height", 10));
+                    Items.Add(new GridItem(ISO11088WeightMethod.IWMHeight.GetDescription(ISO11088WeightMethod.IWMHeightRanges.From130To139, AppData.CurrentHeightUnit, true, true, false), string.Empty, "HeightSelected", ISO11088WeightMethod.IWMHeight.GetEquivalentValue(ISO11088WeightMethod.IWMHeightRanges.From130To139), "DataSelection.Height", 12));
+                    Items.Add(new GridItem(ISO11088WeightMethod.IWMHeight.GetDescription(ISO11088WeightMethod.IWMHeightRanges.From140To148, AppData.CurrentHeightUnit, true, true, false), string.Empty, "HeightSelected", ISO11088WeightMethod.IWMHeight.GetEquivalentValue(ISO11088WeightMethod.IWMHeightRanges.From140To148), "DataSelection.Height", 14));
+                    Items.Add(new GridItem(ISO11088WeightMethod.IWMHeight.GetDescription(ISO11088WeightMethod.IWMHeightRanges.From149To157, AppData.CurrentHeightUnit, true, true, false), string.Empty, "HeightSelected", ISO11088WeightMethod.IWMHeight.GetEquivalentValue(ISO11088WeightMethod.IWMHeightRanges.From149To157), "DataSelection.Height", 16));
+                    Items.Add(new GridItem(ISO11088WeightMethod.IWMHeight.GetDescription(ISO11088WeightMethod.IWMHeightRanges.From158To166, AppData.CurrentHeightUnit, true, true, false), string.Empty, "HeightSelected", ISO11088WeightMethod.IWMHeight.GetEquivalentValue(ISO11088WeightMethod.IWMHeightRanges.From158To166), "DataSelection.Height", 18));
+                    Items.Add(new GridItem(ISO11088WeightMethod.IWMHeight.GetDescription(ISO11088WeightMethod.IWMHeightRanges.From167To178, AppData.CurrentHeightUnit, true, true, false), string.Empty, "HeightSelected", ISO11088WeightMethod.IWMHeight.GetEquivalentValue(ISO11088WeightMethod.IWMHeightRanges.From167To178), "DataSelection.Height", 20));
+                    Items.Add(new GridItem(ISO11088WeightMethod.IWMHeight.GetDescription(ISO11088WeightMethod.IWMHeightRanges.From179To194, AppData.CurrentHeightUnit, true, true, false), string.Empty, "HeightSelected", ISO11088WeightMethod.IWMHeight.GetEquivalentValue(ISO11088WeightMethod.IWMHeightRanges.From179To194), "DataSelection.Height", 22));
+                    Items.Add(new GridItem(ISO11088WeightMethod.IWMHeight.GetDescription(ISO11088WeightMethod.IWMHeightRanges.From195To250, AppData.CurrentHeightUnit, true, true, false), string.Empty, "HeightSelected", ISO11088WeightMethod.IWMHeight.GetEquivalentValue(ISO11088WeightMethod.IWMHeightRanges.From195To250), "DataSelection.Height", 25));
 
-                    if (AppData.CurrentUserData.HeightValue != ISO11088WeightMethod.IWMHeightRanges.Undefined)
+                    if (AppData.CurrentUserData.HeightValue != ISO11088WeightMethod.IWMHeightRanges.None)
                         Items.First(x =>
                             x.Tag == ISO11088WeightMethod.IWMHeight.GetEquivalentValue(AppData.CurrentUserData.HeightValue))
                                 .State = GridItem.GridItemStates.Selected;
@@ -203,7 +202,7 @@ namespace Ixmetro.Belrebex.ZValue.ViewModels
                         Items.Add(gridItem);
                     }
 
-                    if (AppData.CurrentUserData.TypeValue != ISO11088WeightMethod.IWMSkierTypes.Undefined)
+                    if (AppData.CurrentUserData.TypeValue != ISO11088WeightMethod.IWMSkierTypes.None)
                         Items.First(x => x.Tag == AppData.CurrentUserData.GetEquivalentTypeValue())
                                 .State = GridItem.GridItemStates.Selected;
                     break;
@@ -215,7 +214,7 @@ namespace Ixmetro.Belrebex.ZValue.ViewModels
                         Items.Add(gridItem);
                     }
 
-                    if (AppData.CurrentUserData.SoleValue != ISO11088WeightMethod.IWMSoleLengthRanges.Undefined)
+                    if (AppData.CurrentUserData.SoleValue != ISO11088WeightMethod.IWMSoleLengthRanges.None)
                         Items.First(x => x.Tag == ISO11088WeightMethod.IWMSoleLength.GetEquivalentValue(AppData.CurrentUserData.SoleValue))
                             .State = GridItem.GridItemStates.Selected;
                     break;

@@ -120,14 +120,14 @@ namespace Ixmetro.Belrebex.ZValue.ViewModels
             WeightSettings = new ObservableCollection<string>();
             // SaveSettings compares the picked entry with these same descriptions, so the list
             // entries and the comparisons must produce identical strings.
-            WeightSettings.Add(IWMWeight.GetDescription(IWMWeightUnits.kg));
-            WeightSettings.Add(IWMWeight.GetDescription(IWMWeightUnits.lbs));
-            WeightSettings.Add(IWMWeight.GetDescription(IWMWeightUnits.stone));
+            WeightSettings.Add(IWMWeight.GetDescription(IWMWeightUnits.Kilogram));
+            WeightSettings.Add(IWMWeight.GetDescription(IWMWeightUnits.Pound));
+            WeightSettings.Add(IWMWeight.GetDescription(IWMWeightUnits.Stone));
             CurrentWeight = IWMWeight.GetDescription(AppData.CurrentWeightUnit);
 
             HeightSettings = new ObservableCollection<string>();
-            HeightSettings.Add(IWMHeight.GetDescription(IWMHeightUnits.metric));
-            HeightSettings.Add(IWMHeight.GetDescription(IWMHeightUnits.imperial));
+            HeightSettings.Add(IWMHeight.GetDescription(IWMHeightUnits.Centimeter));
+            HeightSettings.Add(IWMHeight.GetDescription(IWMHeightUnits.Foot));
             CurrentHeight = IWMHeight.GetDescription(AppData.CurrentHeightUnit);
 
             IsExpertMode = AppData.InExpertMode;
@@ -155,8 +155,8 @@ namespace Ixmetro.Belrebex.ZValue.ViewModels
                     // On UWP the reset is applied at once, without the confirmation dialog.
                     if (DeviceInfo.Platform == DevicePlatform.UWP)
                     {
-                        CurrentWeight = IWMWeight.GetDescription(IWMWeightUnits.kg);
-                        CurrentHeight = IWMHeight.GetDescription(IWMHeightUnits.metric);
+                        CurrentWeight = IWMWeight.GetDescription(IWMWeightUnits.Kilogram);
+                        CurrentHeight = IWMHeight.GetDescription(IWMHeightUnits.Centimeter);
                         IsExpertMode = false;
                         AgbText = Belrebex.ZValue.Resources.UIStrings.TX446207;
                         return;
@@ -171,8 +171,8 @@ namespace Ixmetro.Belrebex.ZValue.ViewModels
                     {
                         // Each setter saves on its own. The weight setter stores both units, so
                         // the old height unit is written again before the next line replaces it.
-                        CurrentWeight = IWMWeight.GetDescription(IWMWeightUnits.kg);
-                        CurrentHeight = IWMHeight.GetDescription(IWMHeightUnits.metric);
+                        CurrentWeight = IWMWeight.GetDescription(IWMWeightUnits.Kilogram);
+                        CurrentHeight = IWMHeight.GetDescription(IWMHeightUnits.Centimeter);
                         IsExpertMode = false;
                         // Goes through SaveAgbText, so the default text is saved like a user edit.
                         AgbText = Belrebex.ZValue.Resources.UIStrings.TX446207;
@@ -189,26 +189,26 @@ namespace Ixmetro.Belrebex.ZValue.ViewModels
         /// </summary>
         private void SaveSettings()
         {
-            if (CurrentWeight == IWMWeight.GetDescription(IWMWeightUnits.kg))
+            if (CurrentWeight == IWMWeight.GetDescription(IWMWeightUnits.Kilogram))
             {
-                AppData.CurrentWeightUnit = IWMWeightUnits.kg;
+                AppData.CurrentWeightUnit = IWMWeightUnits.Kilogram;
             }
-            else if (CurrentWeight == IWMWeight.GetDescription(IWMWeightUnits.lbs))
+            else if (CurrentWeight == IWMWeight.GetDescription(IWMWeightUnits.Pound))
             {
-                AppData.CurrentWeightUnit = IWMWeightUnits.lbs;
+                AppData.CurrentWeightUnit = IWMWeightUnits.Pound;
             }
-            else if (CurrentWeight == IWMWeight.GetDescription(IWMWeightUnits.stone))
+            else if (CurrentWeight == IWMWeight.GetDescription(IWMWeightUnits.Stone))
             {
-                AppData.CurrentWeightUnit = IWMWeightUnits.stone;
+                AppData.CurrentWeightUnit = IWMWeightUnits.Stone;
             }
 
-            if (CurrentHeight == IWMHeight.GetDescription(IWMHeightUnits.metric))
+            if (CurrentHeight == IWMHeight.GetDescription(IWMHeightUnits.Centimeter))
             {
-                AppData.CurrentHeightUnit = IWMHeightUnits.metric;
+                AppData.CurrentHeightUnit = IWMHeightUnits.Centimeter;
             }
-            else if (CurrentHeight == IWMHeight.GetDescription(IWMHeightUnits.imperial))
+            else if (CurrentHeight == IWMHeight.GetDescription(IWMHeightUnits.Foot))
             {
-                AppData.CurrentHeightUnit = IWMHeightUnits.imperial;
+                AppData.CurrentHeightUnit = IWMHeightUnits.Foot;
             }
 
             Preferences.Set("CurrentWeightUnit", (int)AppData.CurrentWeightUnit);
@@ -237,17 +237,17 @@ namespace Ixmetro.Belrebex.ZValue.ViewModels
             {
                 Preferences.Set("InExpertMode", false);
                 // reset current values when coming from Expert Mode
-                if (AppData.CurrentUserData.TypeSupplementValue != IWMSkierTypeSupplements.none)
+                if (AppData.CurrentUserData.TypeSupplementValue != IWMSkierTypeSupplements.None)
                 {
                     AppData.CurrentPageType = AppData.PageTypes.Skill;
-                    AppData.CurrentUserData.TypeValue = IWMSkierTypes.undefined;
-                    AppData.CurrentUserData.SoleValue = IWMSoleLengthRanges.undefined;
+                    AppData.CurrentUserData.TypeValue = IWMSkierTypes.None;
+                    AppData.CurrentUserData.SoleValue = IWMSoleLengthRanges.None;
                     NavigationService.RemoveViewsFromNavigationStack(AppData.PageTypes.Skill);
                 }
 
                 // Cleared after the check above because that check reads it. Swapping the two
                 // would skip the reset every time.
-                AppData.CurrentUserData.TypeSupplementValue = IWMSkierTypeSupplements.none;
+                AppData.CurrentUserData.TypeSupplementValue = IWMSkierTypeSupplements.None;
             }
         }
     }

@@ -387,14 +387,14 @@ namespace Ixmetro.Belrebex.ZValue.ViewModels
             SkierTypeValue = UIStrings.TX446044;
             SoleValue = UIStrings.TX446043;
 
-            if (AppData.CurrentUserData.AgeValue != IWMAgeRanges.IllegalValue)
+            if (AppData.CurrentUserData.AgeValue != IWMAgeRanges.None)
             {
                 AgeValue = IWMAge.GetDescription(AppData.CurrentUserData.AgeValue) + separatorStr + UIStrings.TX446048;
                 AgeHighlighted = true;
                 AgeHasValue = true;                         
             }
 
-            if (AppData.CurrentUserData.WeightValue != IWMWeightRanges.IllegalValue)
+            if (AppData.CurrentUserData.WeightValue != IWMWeightRanges.None)
             {
                 // Weight and height are formatted in the unit chosen at the time of this call. A
                 // later unit change only shows after UpdateViewModel runs again.
@@ -403,14 +403,14 @@ namespace Ixmetro.Belrebex.ZValue.ViewModels
                 WeightHighlighted = true;
             }
 
-            if (AppData.CurrentUserData.HeightValue != IWMHeightRanges.IllegalValue)
+            if (AppData.CurrentUserData.HeightValue != IWMHeightRanges.None)
             {
                 HeightValue = IWMHeight.GetDescription(AppData.CurrentUserData.HeightValue, AppData.CurrentHeightUnit) + separatorStr + IWMHeight.GetShortCut(AppData.CurrentHeightUnit);
                 HeightHasValue = true;
                 HeightHighlighted = true;
             }
 
-            if (AppData.CurrentUserData.TypeValue != IWMSkierTypes.IllegalValue)
+            if (AppData.CurrentUserData.TypeValue != IWMSkierTypes.None)
             {
                 // Unlike the other entries, no separator is used here: the supplement description
                 // follows the short skill description directly.
@@ -419,11 +419,11 @@ namespace Ixmetro.Belrebex.ZValue.ViewModels
                 SkierTypeHighlighted = true;
             }
 
-            if (AppData.CurrentUserData.SoleValue != IWMSoleLengthRanges.IllegalValue)
+            if (AppData.CurrentUserData.SoleValue != IWMSoleLengthRanges.None)
             {
                 // Sole length is always shown in millimetres, whatever the weight and height units
                 // are.
-                SoleValue = IWMSoleLength.GetDescription(AppData.CurrentUserData.SoleValue) + separatorStr + IWMSoleLength.GetShortCut(IWMSoleLengthUnits.LengthInMilliMeter);
+                SoleValue = IWMSoleLength.GetDescription(AppData.CurrentUserData.SoleValue, IWMSoleLengthUnits.Millimeter) + separatorStr + IWMSoleLength.GetShortCut(IWMSoleLengthUnits.Millimeter);
                 SoleHasValue = true;
                 SoleHighlighted = true;
             }

@@ -6,7 +6,6 @@ using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
 using Ixmetro.Belrebex.ZValue.Controls;
-using Ixmetro.Belrebex.ZValue.IO;
 using Ixmetro.Belrebex.ZValue.ViewModels;
 
 namespace Ixmetro.Belrebex.ZValue.Views
