@@ -112,6 +112,13 @@ namespace Ixmetro.Belrebex.ZValue.Controls
             CreatePanelView();
         }
 
+        protected override bool OnBackButtonPressed()
+        {
+            // Keeps the workflow's current step in line with the page that the back press returns to.
+            AppData.GoBack();
+            return base.OnBackButtonPressed();
+        }
+
         protected override void OnAppearing()
         {
             base.OnAppearing();
@@ -227,6 +234,7 @@ namespace Ixmetro.Belrebex.ZValue.Controls
                     {
                         Margin = new Thickness(0, 0, 0, 0)
                     };
+                    _Panel.LinkClicked += Panel_LinkClicked;
                     _AbsoluteLayout.Children.Add(_Panel);
                     AbsoluteLayout.SetLayoutBounds(_Panel, new Rectangle(Application.Current.MainPage.Width * 2, 0, Application.Current.MainPage.Width / 2, 1));
                     AbsoluteLayout.SetLayoutFlags(_Panel, AbsoluteLayoutFlags.HeightProportional);

@@ -45,6 +45,12 @@ namespace Ixmetro.Belrebex.ZValue.Views
             AppData.ShareButtonPosition = new System.Drawing.Rectangle((int)parent.Bounds.Width - 40, 40, 20, 20);
         }
 
+        protected override bool OnBackButtonPressed()
+        {
+            AppData.GoBack();
+            return base.OnBackButtonPressed();
+        }
+
         protected override void OnDisappearing()
         {
             // Saves the entered details every time the page is left.
