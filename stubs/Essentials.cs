@@ -130,34 +130,26 @@ namespace Xamarin.Essentials
 		public static DisplayInfo MainDisplayInfo { get; } = new DisplayInfo(1080, 2160, 2.7, DisplayOrientation.Portrait);
 	}
 
-	public struct DevicePlatform : IEquatable<DevicePlatform>
+	/// <summary>One instance a platform, so == compares them.</summary>
+	public sealed class DevicePlatform
 	{
-		readonly string _name;
-		DevicePlatform(string name) { _name = name; }
+		readonly string _Name;
+		DevicePlatform(string name) { _Name = name; }
 		public static DevicePlatform Android { get; } = new DevicePlatform("Android");
 		public static DevicePlatform iOS { get; } = new DevicePlatform("iOS");
 		public static DevicePlatform UWP { get; } = new DevicePlatform("UWP");
-		public bool Equals(DevicePlatform other) => _name == other._name;
-		public override bool Equals(object obj) => obj is DevicePlatform other && Equals(other);
-		public override int GetHashCode() => _name?.GetHashCode() ?? 0;
-		public override string ToString() => _name ?? string.Empty;
-		public static bool operator ==(DevicePlatform left, DevicePlatform right) => left.Equals(right);
-		public static bool operator !=(DevicePlatform left, DevicePlatform right) => !left.Equals(right);
+		public override string ToString() => _Name;
 	}
 
-	public struct DeviceIdiom : IEquatable<DeviceIdiom>
+	/// <summary>One instance an idiom, so == compares them.</summary>
+	public sealed class DeviceIdiom
 	{
-		readonly string _name;
-		DeviceIdiom(string name) { _name = name; }
+		readonly string _Name;
+		DeviceIdiom(string name) { _Name = name; }
 		public static DeviceIdiom Phone { get; } = new DeviceIdiom("Phone");
 		public static DeviceIdiom Tablet { get; } = new DeviceIdiom("Tablet");
 		public static DeviceIdiom Desktop { get; } = new DeviceIdiom("Desktop");
-		public bool Equals(DeviceIdiom other) => _name == other._name;
-		public override bool Equals(object obj) => obj is DeviceIdiom other && Equals(other);
-		public override int GetHashCode() => _name?.GetHashCode() ?? 0;
-		public override string ToString() => _name ?? string.Empty;
-		public static bool operator ==(DeviceIdiom left, DeviceIdiom right) => left.Equals(right);
-		public static bool operator !=(DeviceIdiom left, DeviceIdiom right) => !left.Equals(right);
+		public override string ToString() => _Name;
 	}
 
 	public static class DeviceInfo
