@@ -102,7 +102,6 @@ namespace Ixmetro.Stubs
 			mainPage.DescendantAdded -= OnDescendantAdded;
 			mainPage.DescendantAdded += OnDescendantAdded;
 			mainPage.Layout(Screen);
-			page.Layout(Screen);
 			mainPage.SendAppearing();
 			page.SendAppearing();
 		}
