@@ -40,6 +40,12 @@ namespace Ixmetro.SkiBindingAdjustment.Tests
 			Assert.Equal(IWMInitialValueTypes.TypeOfSkier, invalid);
 			Assert.False(IWMValidation.ValidateInitialValues(30, 115, 220, 2, 0, 5, out invalid, out short min, out short max));
 			Assert.Equal((IWMInitialValueTypes.Weight, 10, 150), (invalid, (int)min, (int)max));
+			// The supplement rules: none under ten years, no minus for type I at 17 kg or less.
+			Assert.False(IWMValidation.ValidateInitialValues(5, 115, 220, 3, 1, 25, out invalid, out _, out _));
+			Assert.Equal(IWMInitialValueTypes.TypeOfSkierSupplement, invalid);
+			Assert.False(IWMValidation.ValidateInitialValues(30, 100, 220, 1, -1, 15, out invalid, out _, out _));
+			Assert.Equal(IWMInitialValueTypes.TypeOfSkierSupplement, invalid);
+			Assert.Equal(Tuple.Create((short)0, (short)0), IWMValidation.GetValidSoleLengthValueRange(IWMAgeRanges.From01To09, IWMHeightRanges.From110To119, IWMSkierTypes.III, IWMSkierTypeSupplements.Plus, IWMWeightRanges.From022To025));
 		}
 
 		[Fact]

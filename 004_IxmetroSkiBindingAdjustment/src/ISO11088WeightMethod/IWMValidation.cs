@@ -60,7 +60,7 @@ namespace Ixmetro.SkiBindingAdjustment.ISO11088WeightMethod
 
         public static bool ValidateInitialValues(short age, short height, short soleLength, short typeOfSkier, short typeOfSkierSupplement, short weight, out IWMInitialValueTypes invalidValueType, out short validMinValue, out short validMaxValue)
         {
-            if (!ValidateInitialValueRanges(age, height, typeOfSkier, IWMTypeOfSkier.GetEquivalentValue(IWMSkierTypeSupplements.None), weight, out invalidValueType, out validMinValue, out validMaxValue)) return false;
+            if (!ValidateInitialValueRanges(age, height, typeOfSkier, typeOfSkierSupplement, weight, out invalidValueType, out validMinValue, out validMaxValue)) return false;
 
             if (soleLength < IWMSoleLength.MinValueFrom150To230 || soleLength > IWMSoleLength.MaxValueFrom351To400)
             {
@@ -228,7 +228,7 @@ namespace Ixmetro.SkiBindingAdjustment.ISO11088WeightMethod
             short min = 0;
             short max = 0;
 
-            if (ValidateInitialValueRanges(age, height, typeOfSkier, IWMTypeOfSkier.GetEquivalentValue(IWMSkierTypeSupplements.None), weight, out IWMInitialValueTypes invalidValueType, out short validMinValue, out short validMaxValue)) 
+            if (ValidateInitialValueRanges(age, height, typeOfSkier, typeOfSkierSupplement, weight, out IWMInitialValueTypes invalidValueType, out short validMinValue, out short validMaxValue)) 
             {
                 IWMSkierCodes skierCode = IWMCalculation.CalculateSkierCode(age, height, typeOfSkier, typeOfSkierSupplement, weight);
 
