@@ -114,6 +114,9 @@ namespace Ixmetro.Belrebex.ZValue.Tests
 				Assert.Contains("Munich", text);
 				Assert.Contains("Z value : 8.0", text);
 				Assert.Contains("I confirm that my details are correct", text);
+				var words = document.GetPage(1).GetWords().ToList();
+				// The default signature text fits the page's width, so it takes one row.
+				Assert.Equal(words.Single(w => w.Text == "confirm").BoundingBox.Bottom, words.Single(w => w.Text == "me.").BoundingBox.Bottom);
 			}
 
 			phone.Back();

@@ -125,12 +125,11 @@ namespace Ixmetro.Belrebex.ZValue.Common
 							for (var i = 0; i <= addLines; i++)
 								verticalPosition += distanceHorizontal;
 						}
-						// BreakText reports the width of the part that fits on one line, and that
-						// width becomes the wrap limit for the signature text.
+						// The signature text wraps to the same width as the comment.
 						paintDescription.BreakText(AppData.SignatureText, width - 2 * continousMargin, out float lineLength);
 						// WrapLines spaces its lines by the font spacing, not by
 						// distanceHorizontal. The rows reserved here are counted in steps of 25.
-						var additionalLines = WrapLines(AppData.SignatureText, lineLength, canvas, paintDescription, continousMargin, verticalPosition);
+						var additionalLines = WrapLines(AppData.SignatureText, width - 2 * continousMargin, canvas, paintDescription, continousMargin, verticalPosition);
 						for (var i = 0; i <= additionalLines; i++)
 							verticalPosition += distanceHorizontal;						
 						canvas.DrawText(UIStrings.TX446208, continousMargin, verticalPosition, paintDescription);
@@ -183,8 +182,8 @@ namespace Ixmetro.Belrebex.ZValue.Common
 			{
 				string wordAndSpace = word + " ";
 
-				// The measured width includes the trailing space, so the limit is compared against
-				// word-plus-space widths.
+				// The measured width includes the trailing space, which follows the word on its line
+				// but need not fit within the limit.
 				float wordWidth = defPaint.MeasureText(wordAndSpace);
 				// A line break can sit inside a space-separated word. Such words end lines at each
 				// break instead of being wrapped by width.
@@ -200,10 +199,11 @@ namespace Ixmetro.Belrebex.ZValue.Common
 					{
 						// Each segment before a break closes a line. The last segment stays open
 						// so that following words continue on it.
-						string[] remainingLines = ReplaceLineBreaks(wordAndSpace).Split(new[] { " " }, StringSplitOptions.RemoveEmptyEntries);
-						foreach (string rl in remainingLines)
+						string[] remainingLines = ReplaceLineBreaks(word).Split(' ');
+						for (int i = 0; i < remainingLines.Length; i++)
 						{
-							if (remainingLines[remainingLines.Length - 1] == rl)
+							string rl = remainingLines[i];
+							if (i == remainingLines.Length - 1)
 							{
 								currentLine += rl + " ";
 								lineLength = defPaint.MeasureText(currentLine);
@@ -223,7 +223,7 @@ namespace Ixmetro.Belrebex.ZValue.Common
 				{
 					// Once adding this word would pass the limit, the current line is flushed and
 					// the word starts the next line.
-					if (lineLength + wordWidth > lineLengthLimit)
+					if (lineLength + defPaint.MeasureText(word) > lineLengthLimit)
 					{
 						output.Add(currentLine);
 						currentLine = wordAndSpace ?? "";

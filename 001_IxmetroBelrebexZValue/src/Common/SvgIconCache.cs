@@ -62,14 +62,16 @@ namespace Ixmetro.Belrebex.ZValue.Common
             if (svg != null)
             {
                 SKBitmap resizedBitmap = new SKBitmap(width, height);
-                SKCanvas canvasSvg = new SKCanvas(resizedBitmap);
-                // Draws the picture unscaled onto the new bitmap before the resample above
-                // overwrites its pixels.
-                canvasSvg.DrawPicture(svg.Picture, null);
+                using (SKCanvas canvasSvg = new SKCanvas(resizedBitmap))
+                    // Draws the picture unscaled onto the new bitmap before the resample below
+                    // overwrites its pixels.
+                    canvasSvg.DrawPicture(svg.Picture, null);
                 // Rasterizes the picture at its own canvas size, then resamples into the target
                 // bitmap; a non-square request stretches the icon rather than keeping its aspect
                 // ratio.
-                SKBitmap.FromImage(SKImage.FromPicture(svg.Picture, svg.CanvasSize.ToSizeI())).ScalePixels(resizedBitmap, SKFilterQuality.High);
+                using (SKImage image = SKImage.FromPicture(svg.Picture, svg.CanvasSize.ToSizeI()))
+                using (SKBitmap bitmap = SKBitmap.FromImage(image))
+                    bitmap.ScalePixels(resizedBitmap, SKFilterQuality.High);
 
                 return resizedBitmap;
             }

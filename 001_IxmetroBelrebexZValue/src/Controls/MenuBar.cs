@@ -69,8 +69,7 @@ namespace Ixmetro.Belrebex.ZValue.Controls
             Padding = 10;
             MinimumWidthRequest = 150;
 
-            // DeviceDisplay reports the height in physical pixels, not device-independent units,
-            // so on a dense screen this request is larger than the visible page.
+            // The display's height in device-independent units, like every other size here.
             HeightRequest = GetDeviceHeight();
             RowSpacing = 13;
 
@@ -182,7 +181,7 @@ namespace Ixmetro.Belrebex.ZValue.Controls
             this.Children.Add(BtnSettings, 0, layoutRow);
             Grid.SetColumnSpan(BtnSettings, 2);
 
-            // The locations row has a label but no icon and no button, so tapping it does nothing.
+            // The about row: its label (TX446101, the About page's title) with the icon and button below.
             layoutRow++;
             var locationsLabel = new Label() { Text = UIStrings.TX446101, TextColor = Color.White, FontSize = 16, VerticalTextAlignment = TextAlignment.Center };
             locationsLabel.HorizontalOptions = LayoutOptions.Fill;
@@ -193,8 +192,7 @@ namespace Ixmetro.Belrebex.ZValue.Controls
                 maxStringLength = locationsLabel.Text.Length * 8;
             }
 
-            // The about icon and button use the same row as the locations label, because layoutRow
-            // is not advanced after it. The row shows the locations text and runs AboutClick.
+            // The about icon and button share the row of that label, so the row runs AboutClick.
             var aboutImg = new SvgIconView()
             {
                 Source        = "Menu.About",
@@ -251,8 +249,9 @@ namespace Ixmetro.Belrebex.ZValue.Controls
 
         private int GetDeviceHeight()
         {
-            // The value is truncated to an int, dropping any fractional pixel.
-            return  (int) DeviceDisplay.MainDisplayInfo.Height;
+            // DeviceDisplay reports physical pixels; dividing by the density gives device units,
+            // truncated to an int.
+            return  (int) (DeviceDisplay.MainDisplayInfo.Height / DeviceDisplay.MainDisplayInfo.Density);
 
         }
         #endregion

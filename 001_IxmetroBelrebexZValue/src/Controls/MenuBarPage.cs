@@ -74,7 +74,8 @@ namespace Ixmetro.Belrebex.ZValue.Controls
 
         public void CreatePanelView()
         {
-            if (_PanelEnabled)
+            // The background image needs the AbsoluteLayout too, even without the menu panel.
+            if (_PanelEnabled || _IsBackgroundImageEnabled)
             {
                 //Add Menu
                 if (!(Content is AbsoluteLayout))
@@ -95,7 +96,8 @@ namespace Ixmetro.Belrebex.ZValue.Controls
 
                 // Runs on every size change and every appearing, so CreatePanel must tolerate
                 // being called repeatedly.
-                CreatePanel();
+                if (_PanelEnabled)
+                    CreatePanel();
             }
         }
 
@@ -158,8 +160,7 @@ namespace Ixmetro.Belrebex.ZValue.Controls
                     Opacity = 0.3,
                     Source = "ZValue"
                 };
-                // Relies on CreatePanelView having wrapped Content already; with the panel
-                // disabled Content may not be an AbsoluteLayout and this is null.
+                // Relies on CreatePanelView having wrapped Content already.
                 _AbsoluteLayout = Content as AbsoluteLayout;
                 _AbsoluteLayout.Children.Add(_BackgroundIconView);
                 // Lowering puts the logo behind the page content so it only shows through as a
@@ -185,9 +186,9 @@ namespace Ixmetro.Belrebex.ZValue.Controls
 
             if (_TapGestureRecognizer != null)
             {
-                if (Content.GestureRecognizers.Contains(_TapGestureRecognizer))
+                if (_Content.GestureRecognizers.Contains(_TapGestureRecognizer))
                 {
-                    Content.GestureRecognizers.Remove(_TapGestureRecognizer);
+                    _Content.GestureRecognizers.Remove(_TapGestureRecognizer);
                 }
 
                 // _Content is the transparent tap overlay; it is removed together with its
@@ -310,7 +311,10 @@ namespace Ixmetro.Belrebex.ZValue.Controls
                     }
                     catch (Exception)
                     {
-
+                        // The panel or the overlay is not created yet, so the panel stays closed.
+                        _PanelShowing = false;
+                        if (_Content != null)
+                            _AbsoluteLayout.Children.Remove(_Content);
                     }
                     finally
                     {
