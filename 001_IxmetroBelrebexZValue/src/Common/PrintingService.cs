@@ -126,7 +126,6 @@ namespace Ixmetro.Belrebex.ZValue.Common
 								verticalPosition += distanceHorizontal;
 						}
 						// The signature text wraps to the same width as the comment.
-						paintDescription.BreakText(AppData.SignatureText, width - 2 * continousMargin, out float lineLength);
 						// WrapLines spaces its lines by the font spacing, not by
 						// distanceHorizontal. The rows reserved here are counted in steps of 25.
 						var additionalLines = WrapLines(AppData.SignatureText, width - 2 * continousMargin, canvas, paintDescription, continousMargin, verticalPosition);
