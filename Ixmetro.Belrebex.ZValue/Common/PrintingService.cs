@@ -38,7 +38,7 @@ namespace Ixmetro.Belrebex.ZValue.Common
 					{
 						// This is the row step. Every printed line moves verticalPosition down by
 						// 25, and a doubled step leaves an empty row.
-						var distanceHorizontal = 25;
+						var distanceVertical = 25;
 						var verticalPosition = 100;
 						// Values start at continousMargin + positionX = 200, while labels sit at
 						// continousMargin = 60.
@@ -46,106 +46,102 @@ namespace Ixmetro.Belrebex.ZValue.Common
 						var continousMargin = 60;
 						using (var paintTitle = new SKPaint { TextSize = 16, IsAntialias = true, Color = SKColors.Black, StrokeWidth = 3, TextAlign = SKTextAlign.Left, Typeface = SKTypeface.FromFamilyName("Helvetica", SKFontStyleWeight.Bold, SKFontStyleWidth.Condensed, SKFontStyleSlant.Upright) })
 							canvas.DrawText(UIStrings.TX446200, continousMargin, verticalPosition, paintTitle);
-						verticalPosition += distanceHorizontal * 2;
+						verticalPosition += distanceVertical * 2;
 						canvas.DrawText(UIStrings.TX446218, continousMargin, verticalPosition, paintDescription);
 						canvas.DrawText(DateTime.Now.Date.ToShortDateString() + " " + DateTime.Now.ToShortTimeString(), continousMargin + positionX, verticalPosition, paintDescription);
-						verticalPosition += distanceHorizontal;
+						verticalPosition += distanceVertical;
 						canvas.DrawText(UIStrings.TX446216 + " :", continousMargin, verticalPosition, paintDescription);
 						canvas.DrawText(printInformation.FirstName + " " + printInformation.LastName, continousMargin + positionX, verticalPosition, paintDescription);
-						verticalPosition += distanceHorizontal;
+						verticalPosition += distanceVertical;
 						canvas.DrawText(UIStrings.TX446217 + " :", continousMargin, verticalPosition, paintDescription);
 						canvas.DrawText(printInformation.Street, continousMargin + positionX, verticalPosition, paintDescription);
-						verticalPosition += distanceHorizontal;
+						verticalPosition += distanceVertical;
 						// Zip and city share one row under the street, with no label. The row is
 						// skipped only when both are blank, so no empty line is reserved.
 						if (!string.IsNullOrWhiteSpace(printInformation.Zip) || !string.IsNullOrWhiteSpace(printInformation.City))
 						{
 							canvas.DrawText(printInformation.Zip + " " + printInformation.City, continousMargin + positionX, verticalPosition, paintDescription);
-							verticalPosition += distanceHorizontal;
+							verticalPosition += distanceVertical;
 						}
 						if (!string.IsNullOrWhiteSpace(printInformation.Country))
 						{
 							canvas.DrawText(printInformation.Country, continousMargin + positionX, verticalPosition, paintDescription);
-							verticalPosition += distanceHorizontal;
+							verticalPosition += distanceVertical;
 						}					
 						if (!string.IsNullOrWhiteSpace(printInformation.Phone))
 						{
 							canvas.DrawText(UIStrings.TX446226 + " :", continousMargin, verticalPosition, paintDescription);
 							canvas.DrawText(printInformation.Phone, continousMargin + positionX, verticalPosition, paintDescription);
-							verticalPosition += distanceHorizontal;
+							verticalPosition += distanceVertical;
 						}
 						if (!string.IsNullOrWhiteSpace(printInformation.EMail))
 						{
 							canvas.DrawText(UIStrings.TX446225 + " :", continousMargin, verticalPosition, paintDescription);
 							canvas.DrawText(printInformation.EMail, continousMargin + positionX, verticalPosition, paintDescription);
-							verticalPosition += distanceHorizontal;
+							verticalPosition += distanceVertical;
 						}
 						// This extra step leaves a blank row between the contact block and the
 						// measurement block.
-						verticalPosition += distanceHorizontal;
+						verticalPosition += distanceVertical;
 						canvas.DrawText(UIStrings.TX446040 + " :", continousMargin, verticalPosition, paintDescription);
 						canvas.DrawText(ISO11088WeightMethod.IWMAge.GetDescription(AppData.CurrentUserData.AgeValue) + ' ' + UIStrings.TX446048, continousMargin + positionX, verticalPosition, paintDescription);						
-						verticalPosition += distanceHorizontal;
+						verticalPosition += distanceVertical;
                         // Soft hyphens are stripped from these labels so they don't appear in the
                         // single printed line.
                         var textHeight = UIStrings.TX446041.Replace("\u00AD", string.Empty);
-                        var textWidth = UIStrings.TX446042.Replace("\u00AD", string.Empty);
+                        var textWeight = UIStrings.TX446042.Replace("\u00AD", string.Empty);
                         var soleLength = UIStrings.TX446043.Replace("\u00AD", string.Empty);
                         canvas.DrawText(textHeight + " :", continousMargin, verticalPosition, paintDescription);
 						canvas.DrawText(ISO11088WeightMethod.IWMHeight.GetDescription(AppData.CurrentUserData.HeightValue, AppData.CurrentHeightUnit), continousMargin + positionX, verticalPosition, paintDescription);
-						verticalPosition += distanceHorizontal;
-						canvas.DrawText(textWidth + " :", continousMargin, verticalPosition, paintDescription);
+						verticalPosition += distanceVertical;
+						canvas.DrawText(textWeight + " :", continousMargin, verticalPosition, paintDescription);
 						canvas.DrawText(ISO11088WeightMethod.IWMWeight.GetDescription(AppData.CurrentUserData.WeightValue, AppData.CurrentWeightUnit), continousMargin + positionX, verticalPosition, paintDescription);
-						verticalPosition += distanceHorizontal;
+						verticalPosition += distanceVertical;
 						canvas.DrawText(UIStrings.TX446044 + " :", continousMargin, verticalPosition, paintDescription);
 						canvas.DrawText(LocalisationExtension.GetLongSkillDescription(AppData.CurrentUserData.TypeValue, AppData.CurrentUserData.TypeSupplementValue), continousMargin + positionX, verticalPosition, paintDescription);
-						verticalPosition += distanceHorizontal;
+						verticalPosition += distanceVertical;
 						canvas.DrawText(soleLength + " :", continousMargin, verticalPosition, paintDescription);
 						canvas.DrawText(ISO11088WeightMethod.IWMSoleLength.GetDescription(AppData.CurrentUserData.SoleValue, ISO11088WeightMethod.IWMSoleLengthUnits.Millimeter), continousMargin + positionX, verticalPosition, paintDescription);
-						verticalPosition += distanceHorizontal;
-						verticalPosition += distanceHorizontal;
+						verticalPosition += distanceVertical;
+						verticalPosition += distanceVertical;
 						canvas.DrawText(UIStrings.TX446219 + " :", continousMargin, verticalPosition, paintDescription);
-						var ZValue = string.Empty;
-						// ZValue starts as an empty string, and whatever the call leaves in it is
-						// printed as it stands.
-						SkiBindingValidation.TryCalculateZValue(out ZValue);
-						canvas.DrawText(ZValue, continousMargin + positionX, verticalPosition, paintDescription);
-						verticalPosition += distanceHorizontal;
-						verticalPosition += distanceHorizontal;
+						SkiBindingValidation.TryCalculateZValue(out var zValue);
+						canvas.DrawText(zValue, continousMargin + positionX, verticalPosition, paintDescription);
+						verticalPosition += distanceVertical;
+						verticalPosition += distanceVertical;
 						if (!string.IsNullOrWhiteSpace(printInformation.Comment))
 						{
 							canvas.DrawText(UIStrings.TX446214 + " :", continousMargin, verticalPosition, paintDescription);
-							verticalPosition += distanceHorizontal;
+							verticalPosition += distanceVertical;
 							// Comments wrap to the page width minus both margins: 840 - 2 * 60 =
 							// 720.
-							paintDescription.BreakText(printInformation.Comment, width - 2 * continousMargin, out float line1Length);
 							var addLines = WrapLines(printInformation.Comment, width - 2 * continousMargin, canvas, paintDescription, continousMargin, verticalPosition);
 							// The loop runs addLines + 1 times, so after the wrapped block the
 							// position ends one row lower than the number of lines drawn.
 							for (var i = 0; i <= addLines; i++)
-								verticalPosition += distanceHorizontal;
+								verticalPosition += distanceVertical;
 						}
 						// The signature text wraps to the same width as the comment.
 						// WrapLines spaces its lines by the font spacing, not by
-						// distanceHorizontal. The rows reserved here are counted in steps of 25.
+						// distanceVertical. The rows reserved here are counted in steps of 25.
 						var additionalLines = WrapLines(AppData.SignatureText, width - 2 * continousMargin, canvas, paintDescription, continousMargin, verticalPosition);
 						for (var i = 0; i <= additionalLines; i++)
-							verticalPosition += distanceHorizontal;						
+							verticalPosition += distanceVertical;						
 						canvas.DrawText(UIStrings.TX446208, continousMargin, verticalPosition, paintDescription);
 
-						verticalPosition += distanceHorizontal;
-						verticalPosition += distanceHorizontal;
+						verticalPosition += distanceVertical;
+						verticalPosition += distanceVertical;
 						// The 200-unit line under the closing text is the signature field.
 						canvas.DrawLine(continousMargin, verticalPosition, continousMargin + 200, verticalPosition, paintDescription);
 
-						verticalPosition += distanceHorizontal;
+						verticalPosition += distanceVertical;
 						// These lines are right-aligned, so their x of width - continousMargin =
 						// 780 is the right edge of the text.
-						using (var paintComma = new SKPaint { TextSize = 15, IsAntialias = true, Color = SKColors.Black, StrokeWidth = 1, TextAlign = SKTextAlign.Right, Typeface = SKTypeface.FromFamilyName("Helvetica") })
+						using (var paintFooter = new SKPaint { TextSize = 15, IsAntialias = true, Color = SKColors.Black, StrokeWidth = 1, TextAlign = SKTextAlign.Right, Typeface = SKTypeface.FromFamilyName("Helvetica") })
 						{
-							canvas.DrawText(UIStrings.TX446222, width - continousMargin, verticalPosition, paintComma);
-							verticalPosition += distanceHorizontal;
-							canvas.DrawText(UIStrings.TX446223, width - continousMargin, verticalPosition, paintComma);
+							canvas.DrawText(UIStrings.TX446222, width - continousMargin, verticalPosition, paintFooter);
+							verticalPosition += distanceVertical;
+							canvas.DrawText(UIStrings.TX446223, width - continousMargin, verticalPosition, paintFooter);
 						}
 
 					}
@@ -225,7 +221,7 @@ namespace Ixmetro.Belrebex.ZValue.Common
 					if (lineLength + defPaint.MeasureText(word) > lineLengthLimit)
 					{
 						output.Add(currentLine);
-						currentLine = wordAndSpace ?? "";
+						currentLine = wordAndSpace;
 						lineLength = wordWidth;
 					}
 					else
