@@ -134,16 +134,16 @@ namespace Ixmetro.Belrebex.ZValue.Controls
             };
 
             this.Children.Add(eventsImg, 0, layoutRow);
-            var servLabel = new Label() { Text = UIStrings.TX446025, TextColor = Color.White, FontSize = 16, };
-            servLabel.WidthRequest = 200;
+            var eventsLabel = new Label() { Text = UIStrings.TX446025, TextColor = Color.White, FontSize = 16, };
+            eventsLabel.WidthRequest = 200;
 
-            servLabel.VerticalTextAlignment = TextAlignment.Center;
-            servLabel.LineBreakMode = LineBreakMode.TailTruncation;
-            servLabel.HorizontalOptions = LayoutOptions.Fill;
-            this.Children.Add(servLabel, 1, layoutRow);
-            if (servLabel.Text.Length * 8 > maxStringLength)
+            eventsLabel.VerticalTextAlignment = TextAlignment.Center;
+            eventsLabel.LineBreakMode = LineBreakMode.TailTruncation;
+            eventsLabel.HorizontalOptions = LayoutOptions.Fill;
+            this.Children.Add(eventsLabel, 1, layoutRow);
+            if (eventsLabel.Text.Length * 8 > maxStringLength)
             {
-                maxStringLength = servLabel.Text.Length * 8;
+                maxStringLength = eventsLabel.Text.Length * 8;
             }
 
             BtnFairs = new Button();
@@ -183,13 +183,13 @@ namespace Ixmetro.Belrebex.ZValue.Controls
 
             // The about row: its label (TX446101, the About page's title) with the icon and button below.
             layoutRow++;
-            var locationsLabel = new Label() { Text = UIStrings.TX446101, TextColor = Color.White, FontSize = 16, VerticalTextAlignment = TextAlignment.Center };
-            locationsLabel.HorizontalOptions = LayoutOptions.Fill;
-            locationsLabel.LineBreakMode = LineBreakMode.TailTruncation;
-            this.Children.Add(locationsLabel, 1, layoutRow);
-            if (locationsLabel.Text.Length * 8 > maxStringLength)
+            var aboutLabel = new Label() { Text = UIStrings.TX446101, TextColor = Color.White, FontSize = 16, VerticalTextAlignment = TextAlignment.Center };
+            aboutLabel.HorizontalOptions = LayoutOptions.Fill;
+            aboutLabel.LineBreakMode = LineBreakMode.TailTruncation;
+            this.Children.Add(aboutLabel, 1, layoutRow);
+            if (aboutLabel.Text.Length * 8 > maxStringLength)
             {
-                maxStringLength = locationsLabel.Text.Length * 8;
+                maxStringLength = aboutLabel.Text.Length * 8;
             }
 
             // The about icon and button share the row of that label, so the row runs AboutClick.

@@ -22,7 +22,7 @@ namespace Ixmetro.Belrebex.ZValue.Controls
         private TapGestureRecognizer _PanelTapGestureRecognizer;
 
         private AbsoluteLayout _AbsoluteLayout;
-        private View _Content;
+        private View _TapOverlay;
         private SvgIconView _BackgroundIconView;
 
         #endregion
@@ -186,16 +186,15 @@ namespace Ixmetro.Belrebex.ZValue.Controls
 
             if (_TapGestureRecognizer != null)
             {
-                if (_Content.GestureRecognizers.Contains(_TapGestureRecognizer))
+                if (_TapOverlay.GestureRecognizers.Contains(_TapGestureRecognizer))
                 {
-                    _Content.GestureRecognizers.Remove(_TapGestureRecognizer);
+                    _TapOverlay.GestureRecognizers.Remove(_TapGestureRecognizer);
                 }
 
-                // _Content is the transparent tap overlay; it is removed together with its
-                // recognizer.
-                if (_AbsoluteLayout.Children.Contains(_Content))
+                // The overlay is removed together with its recognizer.
+                if (_AbsoluteLayout.Children.Contains(_TapOverlay))
                 {
-                    _AbsoluteLayout.Children.Remove(_Content);
+                    _AbsoluteLayout.Children.Remove(_TapOverlay);
                 }
 
                 _TapGestureRecognizer = null;
@@ -250,13 +249,13 @@ namespace Ixmetro.Belrebex.ZValue.Controls
                     }
                 }
 
-                if (_Content == null)
+                if (_TapOverlay == null)
                 {
                     // An empty Grid covering the area left of the panel, used to catch taps that
                     // close the menu.
-                    _Content = new Grid();
-                    AbsoluteLayout.SetLayoutBounds(_Content, new Rectangle(0, 0, Application.Current.MainPage.Width - _Panel.Width, 1));
-                    AbsoluteLayout.SetLayoutFlags(_Content, AbsoluteLayoutFlags.PositionProportional | AbsoluteLayoutFlags.HeightProportional);
+                    _TapOverlay = new Grid();
+                    AbsoluteLayout.SetLayoutBounds(_TapOverlay, new Rectangle(0, 0, Application.Current.MainPage.Width - _Panel.Width, 1));
+                    AbsoluteLayout.SetLayoutFlags(_TapOverlay, AbsoluteLayoutFlags.PositionProportional | AbsoluteLayoutFlags.HeightProportional);
                 }
             });
         }
@@ -284,14 +283,14 @@ namespace Ixmetro.Belrebex.ZValue.Controls
 
                         // A width beyond the page or below zero means the overlay was laid out for
                         // another size, so a fresh one is built.
-                        if (_Content.Width > Width || _Content.Width < 0)
+                        if (_TapOverlay.Width > Width || _TapOverlay.Width < 0)
                         {
-                            _Content = new Grid();
-                            AbsoluteLayout.SetLayoutBounds(_Content, new Rectangle(0, 0, Application.Current.MainPage.Width - _Panel.Width, 1));
-                            AbsoluteLayout.SetLayoutFlags(_Content, AbsoluteLayoutFlags.PositionProportional | AbsoluteLayoutFlags.HeightProportional);
+                            _TapOverlay = new Grid();
+                            AbsoluteLayout.SetLayoutBounds(_TapOverlay, new Rectangle(0, 0, Application.Current.MainPage.Width - _Panel.Width, 1));
+                            AbsoluteLayout.SetLayoutFlags(_TapOverlay, AbsoluteLayoutFlags.PositionProportional | AbsoluteLayoutFlags.HeightProportional);
                         }
 
-                        _AbsoluteLayout.Children.Add(_Content);
+                        _AbsoluteLayout.Children.Add(_TapOverlay);
 
                         // The +2 leaves the panel slightly short of the right edge. For a 400-unit
                         // page and a 200-unit panel it slides to X 202.
@@ -301,7 +300,7 @@ namespace Ixmetro.Belrebex.ZValue.Controls
 
                         _TapGestureRecognizer = new TapGestureRecognizer();
                         _TapGestureRecognizer.Tapped += TapGestureRecognizer_Tapped;
-                        _Content.GestureRecognizers.Add(_TapGestureRecognizer);
+                        _TapOverlay.GestureRecognizers.Add(_TapGestureRecognizer);
 
                         _PanelTapGestureRecognizer = new TapGestureRecognizer();
                         // An empty handler on the panel stops taps on the panel from counting as
@@ -313,8 +312,8 @@ namespace Ixmetro.Belrebex.ZValue.Controls
                     {
                         // The panel or the overlay is not created yet, so the panel stays closed.
                         _PanelShowing = false;
-                        if (_Content != null)
-                            _AbsoluteLayout.Children.Remove(_Content);
+                        if (_TapOverlay != null)
+                            _AbsoluteLayout.Children.Remove(_TapOverlay);
                     }
                     finally
                     {
@@ -330,13 +329,13 @@ namespace Ixmetro.Belrebex.ZValue.Controls
                         var pageSlideRectangle = new Rectangle(Application.Current.MainPage.Width, 0, _Panel.Width, _Panel.Height);
                         await _Panel.LayoutTo(pageSlideRectangle, 300, Easing.CubicInOut);
 
-                        _Content.GestureRecognizers.Remove(_TapGestureRecognizer);
+                        _TapOverlay.GestureRecognizers.Remove(_TapGestureRecognizer);
                         _TapGestureRecognizer = null;
 
                         _Panel?.GestureRecognizers.Remove(_PanelTapGestureRecognizer);
                         _PanelTapGestureRecognizer = null;
 
-                        _AbsoluteLayout.Children.Remove(_Content);
+                        _AbsoluteLayout.Children.Remove(_TapOverlay);
                     }
                     catch (Exception)
                     {
@@ -361,8 +360,8 @@ namespace Ixmetro.Belrebex.ZValue.Controls
                 else
                 {
                     // Panel already closed: only clear the leftover overlay and recognizers.
-                    _Content.GestureRecognizers.Remove(_TapGestureRecognizer);
-                    _AbsoluteLayout.Children.Remove(_Content);
+                    _TapOverlay.GestureRecognizers.Remove(_TapGestureRecognizer);
+                    _AbsoluteLayout.Children.Remove(_TapOverlay);
                     _TapGestureRecognizer = null;
                     if (_Panel != null)
                     {
