@@ -66,16 +66,16 @@ namespace Ixmetro.Belrebex.ZValue.Views
                     ZValueResultGrid.ColumnDefinitions[1].Width = GridLength.Auto;
                     ZValueResultGrid.ColumnDefinitions[2].Width = GridLength.Auto;
 
-                    ZValueImage1.Rotation = 0;
-                    ZValueImage1.Margin = new Thickness(20, 10);
-                    ZValueImage2.Rotation = 0;
+                    ToePieceImage.Rotation = 0;
+                    ToePieceImage.Margin = new Thickness(20, 10);
+                    HeelPieceImage.Rotation = 0;
                     ZValueLabel.Margin = new Thickness(0, 0, 0, 10);
-                    Grid.SetRow(ZValueImage1, 0);
-                    Grid.SetColumn(ZValueImage1, 0);
+                    Grid.SetRow(ToePieceImage, 0);
+                    Grid.SetColumn(ToePieceImage, 0);
                     Grid.SetRow(ZValueLabel, 1);
                     Grid.SetColumn(ZValueLabel, 0);
-                    Grid.SetRow(ZValueImage2, 2);
-                    Grid.SetColumn(ZValueImage2, 0);
+                    Grid.SetRow(HeelPieceImage, 2);
+                    Grid.SetColumn(HeelPieceImage, 0);
                 }
                 else
                 {
@@ -99,16 +99,16 @@ namespace Ixmetro.Belrebex.ZValue.Views
 
                     // Rotating by -90 turns the toe and heel icons to sit beside the value in one
                     // row instead of above and below it.
-                    ZValueImage1.Rotation = -90;
-                    ZValueImage1.Margin = new Thickness(10, 0, 0, 0);
-                    ZValueImage2.Rotation = -90;
+                    ToePieceImage.Rotation = -90;
+                    ToePieceImage.Margin = new Thickness(10, 0, 0, 0);
+                    HeelPieceImage.Rotation = -90;
                     ZValueLabel.Margin = new Thickness(0, 0, 10, 0);
-                    Grid.SetRow(ZValueImage1, 0);
-                    Grid.SetColumn(ZValueImage1, 0);
+                    Grid.SetRow(ToePieceImage, 0);
+                    Grid.SetColumn(ToePieceImage, 0);
                     Grid.SetRow(ZValueLabel, 0);
                     Grid.SetColumn(ZValueLabel, 1);
-                    Grid.SetRow(ZValueImage2, 0);
-                    Grid.SetColumn(ZValueImage2, 2);
+                    Grid.SetRow(HeelPieceImage, 0);
+                    Grid.SetColumn(HeelPieceImage, 2);
                 }
 
                 // Check if we are on a tablet or desktop device
