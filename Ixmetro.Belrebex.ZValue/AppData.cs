@@ -142,22 +142,22 @@ namespace Ixmetro.Belrebex.ZValue
 					CurrentUserData.HeightValue = IWMHeight.GetHeightRange(value, IWMHeightRangesSpecificities.DetailedFrom090To148);
 					break;
 				case PageTypes.Skill:
-					// The Racing tile's tag is the equivalent of Performance plus the Racing
-					// supplement, like the test dummy tag below.
-					if (value == IWMTypeOfSkier.GetEquivalentValue(IWMSkierTypes.III) + IWMTypeOfSkier.GetEquivalentValue(IWMSkierTypeSupplements.Plus)) // For the racing value reset data to 'Performance' + 'Racing'
+					// The III+ tile's tag is the equivalent of III plus the Plus supplement, like the
+					// I- tag below.
+					if (value == IWMTypeOfSkier.GetEquivalentValue(IWMSkierTypes.III) + IWMTypeOfSkier.GetEquivalentValue(IWMSkierTypeSupplements.Plus)) // For the III+ value reset data to 'III' + 'Plus'
 					{
 						CurrentUserData.TypeValue = IWMSkierTypes.III;
 						CurrentUserData.TypeSupplementValue = IWMSkierTypeSupplements.Plus;
 					}
-					else if (value == IWMTypeOfSkier.GetEquivalentValue(IWMSkierTypes.I) + IWMTypeOfSkier.GetEquivalentValue(IWMSkierTypeSupplements.Minus)) // For the test dummy value reset data to 'Beginner' + 'Test dummy'
+					else if (value == IWMTypeOfSkier.GetEquivalentValue(IWMSkierTypes.I) + IWMTypeOfSkier.GetEquivalentValue(IWMSkierTypeSupplements.Minus)) // For the I- value reset data to 'I' + 'Minus'
 					{
 						CurrentUserData.TypeValue = IWMSkierTypes.I;
 						CurrentUserData.TypeSupplementValue = IWMSkierTypeSupplements.Minus;
 					}
 					else
 					{
-						// Any other value clears the supplement first so a previous Racing or
-						// TestDummy choice does not carry over.
+						// Any other value clears the supplement first so a previous III+ or I-
+						// choice does not carry over.
 						CurrentUserData.TypeSupplementValue = IWMSkierTypeSupplements.None;
 						CurrentUserData.TypeValue = IWMTypeOfSkier.GetTypeOfSkier(value);
 					}
@@ -247,7 +247,7 @@ namespace Ixmetro.Belrebex.ZValue
 			// default.
 			try { heightUnit = Preferences.Get("CurrentHeightUnit", (int)IWMHeightUnits.Centimeter); }
 			catch (Exception) { }
-			// A stored zero is treated as unset and falls back to Metric; any other unknown value
+			// A stored zero is treated as unset and falls back to Centimeter; any other unknown value
 			// leaves CurrentHeightUnit at its previous value.
 			if (heightUnit == 0)
 			{

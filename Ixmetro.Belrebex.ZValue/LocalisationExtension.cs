@@ -8,8 +8,8 @@ namespace Ixmetro.Belrebex.ZValue
 		internal static string GetSkillDescription(this IWMSkierTypes type, IWMSkierTypeSupplements typeSupplement = IWMSkierTypeSupplements.None)
 		{
 			string value = string.Empty;
-			// The supplement takes priority over the skier type: Racing and TestDummy reuse the
-			// Performance and Beginner texts regardless of type.
+			// The supplement takes priority over the skier type: Plus and Minus reuse the III and
+			// I texts regardless of type.
 			switch (typeSupplement)
 			{
 				case IWMSkierTypeSupplements.Plus:
@@ -66,7 +66,7 @@ namespace Ixmetro.Belrebex.ZValue
 		{
 			// GetSkillDescriptionShort is called without the supplement, so the supplement text
 			// appears once, from GetDescription.
-			return string.Empty + type.GetSkillDescriptionShort() + IWMTypeOfSkier.GetDescription(typeSupplement) + " " + type.GetSkillDescription(typeSupplement);
+			return type.GetSkillDescriptionShort() + IWMTypeOfSkier.GetDescription(typeSupplement) + " " + type.GetSkillDescription(typeSupplement);
 		}
 	}
 }

@@ -41,8 +41,7 @@ namespace Ixmetro.Belrebex.ZValue.Common
                 if (Device.RuntimePlatform == Device.iOS) return 32;
                 else if (Device.RuntimePlatform == Device.Android)
                 {
-                    int x = (int)(28 * info.Density);
-                    return x;
+                    return (int)(28 * info.Density);
                 }
                 else
                 {

@@ -130,7 +130,7 @@ namespace Ixmetro.Belrebex.ZValue.ViewModels
 
         /// <summary>
         /// Rebuilds the options for the current page from AppData and marks the stored value as
-        /// Selected. A stored value that is not Undefined must match one of the listed tags, or
+        /// Selected. A stored value that is not None must match one of the listed tags, or
         /// Items.First throws.
         /// </summary>
         private void LoadItems()

@@ -364,7 +364,7 @@ namespace Ixmetro.Belrebex.ZValue.ViewModels
 
         /// <summary>
         /// Rebuilds every entry from AppData.CurrentUserData. All entries are first reset to "no
-        /// value" with their placeholder text, then each value that is not IllegalValue replaces
+        /// value" with their placeholder text, then each value that is not None replaces
         /// them. A value removed since the last call therefore falls back to its placeholder.
         /// Highlighted is only ever set, never cleared.
         /// </summary>

@@ -17,7 +17,7 @@ namespace Ixmetro.Belrebex.ZValue.Views
             // Other platforms keep the icon unchanged.
             if (DeviceInfo.Platform == DevicePlatform.Android)
             {                
-                PrintToolbarItem.IconImageSource = SvgIconCache.GetImageSource($"Menu.ShareAndroid", SvgIconCache.ToolBarIconSize);
+                PrintToolbarItem.IconImageSource = SvgIconCache.GetImageSource("Menu.ShareAndroid", SvgIconCache.ToolBarIconSize);
             }
             else if (DeviceInfo.Platform == DevicePlatform.UWP)
             {                
