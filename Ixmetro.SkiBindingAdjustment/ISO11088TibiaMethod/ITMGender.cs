@@ -64,7 +64,7 @@ namespace Ixmetro.SkiBindingAdjustment.ISO11088TibiaMethod
             [ExcludeFromCodeCoverage]
             get
             {
-                return (short)1;
+                return 1;
             }
         }
 
@@ -73,7 +73,7 @@ namespace Ixmetro.SkiBindingAdjustment.ISO11088TibiaMethod
             [ExcludeFromCodeCoverage]
             get
             {
-                return (short)3;
+                return 3;
             }
         }
 
@@ -82,7 +82,7 @@ namespace Ixmetro.SkiBindingAdjustment.ISO11088TibiaMethod
             [ExcludeFromCodeCoverage]
             get
             {
-                return (short)2;
+                return 2;
             }
         }
 

@@ -20,7 +20,7 @@ namespace Ixmetro.SkiBindingAdjustment.ISO11088TibiaMethod
             [ExcludeFromCodeCoverage]
             get
             {
-                return (short)209;
+                return 209;
             }
         }
 
@@ -29,7 +29,7 @@ namespace Ixmetro.SkiBindingAdjustment.ISO11088TibiaMethod
             [ExcludeFromCodeCoverage]
             get
             {
-                return (short)219;
+                return 219;
             }
         }
 
@@ -38,7 +38,7 @@ namespace Ixmetro.SkiBindingAdjustment.ISO11088TibiaMethod
             [ExcludeFromCodeCoverage]
             get
             {
-                return (short)229;
+                return 229;
             }
         }
 
@@ -47,7 +47,7 @@ namespace Ixmetro.SkiBindingAdjustment.ISO11088TibiaMethod
             [ExcludeFromCodeCoverage]
             get
             {
-                return (short)239;
+                return 239;
             }
         }
 
@@ -56,7 +56,7 @@ namespace Ixmetro.SkiBindingAdjustment.ISO11088TibiaMethod
             [ExcludeFromCodeCoverage]
             get
             {
-                return (short)249;
+                return 249;
             }
         }
 
@@ -65,7 +65,7 @@ namespace Ixmetro.SkiBindingAdjustment.ISO11088TibiaMethod
             [ExcludeFromCodeCoverage]
             get
             {
-                return (short)259;
+                return 259;
             }
         }
 
@@ -74,7 +74,7 @@ namespace Ixmetro.SkiBindingAdjustment.ISO11088TibiaMethod
             [ExcludeFromCodeCoverage]
             get
             {
-                return (short)269;
+                return 269;
             }
         }
 
@@ -83,7 +83,7 @@ namespace Ixmetro.SkiBindingAdjustment.ISO11088TibiaMethod
             [ExcludeFromCodeCoverage]
             get
             {
-                return (short)279;
+                return 279;
             }
         }
 
@@ -92,7 +92,7 @@ namespace Ixmetro.SkiBindingAdjustment.ISO11088TibiaMethod
             [ExcludeFromCodeCoverage]
             get
             {
-                return (short)289;
+                return 289;
             }
         }
 
@@ -101,7 +101,7 @@ namespace Ixmetro.SkiBindingAdjustment.ISO11088TibiaMethod
             [ExcludeFromCodeCoverage]
             get
             {
-                return (short)299;
+                return 299;
             }
         }
 
@@ -110,7 +110,7 @@ namespace Ixmetro.SkiBindingAdjustment.ISO11088TibiaMethod
             [ExcludeFromCodeCoverage]
             get
             {
-                return (short)309;
+                return 309;
             }
         }
 
@@ -119,7 +119,7 @@ namespace Ixmetro.SkiBindingAdjustment.ISO11088TibiaMethod
             [ExcludeFromCodeCoverage]
             get
             {
-                return (short)319;
+                return 319;
             }
         }
 
@@ -128,7 +128,7 @@ namespace Ixmetro.SkiBindingAdjustment.ISO11088TibiaMethod
             [ExcludeFromCodeCoverage]
             get
             {
-                return (short)329;
+                return 329;
             }
         }
 
@@ -137,7 +137,7 @@ namespace Ixmetro.SkiBindingAdjustment.ISO11088TibiaMethod
             [ExcludeFromCodeCoverage]
             get
             {
-                return (short)339;
+                return 339;
             }
         }
 
@@ -146,7 +146,7 @@ namespace Ixmetro.SkiBindingAdjustment.ISO11088TibiaMethod
             [ExcludeFromCodeCoverage]
             get
             {
-                return (short)349;
+                return 349;
             }
         }
 
@@ -155,7 +155,7 @@ namespace Ixmetro.SkiBindingAdjustment.ISO11088TibiaMethod
             [ExcludeFromCodeCoverage]
             get
             {
-                return (short)359;
+                return 359;
             }
         }
 
@@ -164,7 +164,7 @@ namespace Ixmetro.SkiBindingAdjustment.ISO11088TibiaMethod
             [ExcludeFromCodeCoverage]
             get
             {
-                return (short)369;
+                return 369;
             }
         }
 
@@ -173,7 +173,7 @@ namespace Ixmetro.SkiBindingAdjustment.ISO11088TibiaMethod
             [ExcludeFromCodeCoverage]
             get
             {
-                return (short)379;
+                return 379;
             }
         }
 
@@ -186,7 +186,7 @@ namespace Ixmetro.SkiBindingAdjustment.ISO11088TibiaMethod
             [ExcludeFromCodeCoverage]
             get
             {
-                return (short)380;
+                return 380;
             }
         }
 
@@ -393,7 +393,7 @@ namespace Ixmetro.SkiBindingAdjustment.ISO11088TibiaMethod
             [ExcludeFromCodeCoverage]
             get
             {
-                return (short)209;
+                return 209;
             }
         }
 
@@ -402,7 +402,7 @@ namespace Ixmetro.SkiBindingAdjustment.ISO11088TibiaMethod
             [ExcludeFromCodeCoverage]
             get
             {
-                return (short)219;
+                return 219;
             }
         }
 
@@ -411,7 +411,7 @@ namespace Ixmetro.SkiBindingAdjustment.ISO11088TibiaMethod
             [ExcludeFromCodeCoverage]
             get
             {
-                return (short)229;
+                return 229;
             }
         }
 
@@ -420,7 +420,7 @@ namespace Ixmetro.SkiBindingAdjustment.ISO11088TibiaMethod
             [ExcludeFromCodeCoverage]
             get
             {
-                return (short)239;
+                return 239;
             }
         }
 
@@ -429,7 +429,7 @@ namespace Ixmetro.SkiBindingAdjustment.ISO11088TibiaMethod
             [ExcludeFromCodeCoverage]
             get
             {
-                return (short)249;
+                return 249;
             }
         }
 
@@ -438,7 +438,7 @@ namespace Ixmetro.SkiBindingAdjustment.ISO11088TibiaMethod
             [ExcludeFromCodeCoverage]
             get
             {
-                return (short)259;
+                return 259;
             }
         }
 
@@ -447,7 +447,7 @@ namespace Ixmetro.SkiBindingAdjustment.ISO11088TibiaMethod
             [ExcludeFromCodeCoverage]
             get
             {
-                return (short)269;
+                return 269;
             }
         }
 
@@ -456,7 +456,7 @@ namespace Ixmetro.SkiBindingAdjustment.ISO11088TibiaMethod
             [ExcludeFromCodeCoverage]
             get
             {
-                return (short)279;
+                return 279;
             }
         }
 
@@ -465,7 +465,7 @@ namespace Ixmetro.SkiBindingAdjustment.ISO11088TibiaMethod
             [ExcludeFromCodeCoverage]
             get
             {
-                return (short)289;
+                return 289;
             }
         }
 
@@ -474,7 +474,7 @@ namespace Ixmetro.SkiBindingAdjustment.ISO11088TibiaMethod
             [ExcludeFromCodeCoverage]
             get
             {
-                return (short)299;
+                return 299;
             }
         }
 
@@ -483,7 +483,7 @@ namespace Ixmetro.SkiBindingAdjustment.ISO11088TibiaMethod
             [ExcludeFromCodeCoverage]
             get
             {
-                return (short)309;
+                return 309;
             }
         }
 
@@ -492,7 +492,7 @@ namespace Ixmetro.SkiBindingAdjustment.ISO11088TibiaMethod
             [ExcludeFromCodeCoverage]
             get
             {
-                return (short)319;
+                return 319;
             }
         }
 
@@ -501,7 +501,7 @@ namespace Ixmetro.SkiBindingAdjustment.ISO11088TibiaMethod
             [ExcludeFromCodeCoverage]
             get
             {
-                return (short)329;
+                return 329;
             }
         }
 
@@ -510,7 +510,7 @@ namespace Ixmetro.SkiBindingAdjustment.ISO11088TibiaMethod
             [ExcludeFromCodeCoverage]
             get
             {
-                return (short)339;
+                return 339;
             }
         }
 
@@ -519,7 +519,7 @@ namespace Ixmetro.SkiBindingAdjustment.ISO11088TibiaMethod
             [ExcludeFromCodeCoverage]
             get
             {
-                return (short)349;
+                return 349;
             }
         }
 
@@ -528,7 +528,7 @@ namespace Ixmetro.SkiBindingAdjustment.ISO11088TibiaMethod
             [ExcludeFromCodeCoverage]
             get
             {
-                return (short)359;
+                return 359;
             }
         }
 
@@ -537,7 +537,7 @@ namespace Ixmetro.SkiBindingAdjustment.ISO11088TibiaMethod
             [ExcludeFromCodeCoverage]
             get
             {
-                return (short)369;
+                return 369;
             }
         }
 
@@ -546,7 +546,7 @@ namespace Ixmetro.SkiBindingAdjustment.ISO11088TibiaMethod
             [ExcludeFromCodeCoverage]
             get
             {
-                return (short)379;
+                return 379;
             }
         }
 
@@ -555,7 +555,7 @@ namespace Ixmetro.SkiBindingAdjustment.ISO11088TibiaMethod
             [ExcludeFromCodeCoverage]
             get
             {
-                return (short)400;
+                return 400;
             }
         }
 
@@ -739,7 +739,7 @@ namespace Ixmetro.SkiBindingAdjustment.ISO11088TibiaMethod
             [ExcludeFromCodeCoverage]
             get
             {
-                return (short)150;
+                return 150;
             }
         }
 
@@ -748,7 +748,7 @@ namespace Ixmetro.SkiBindingAdjustment.ISO11088TibiaMethod
             [ExcludeFromCodeCoverage]
             get
             {
-                return (short)210;
+                return 210;
             }
         }
 
@@ -757,7 +757,7 @@ namespace Ixmetro.SkiBindingAdjustment.ISO11088TibiaMethod
             [ExcludeFromCodeCoverage]
             get
             {
-                return (short)220;
+                return 220;
             }
         }
 
@@ -766,7 +766,7 @@ namespace Ixmetro.SkiBindingAdjustment.ISO11088TibiaMethod
             [ExcludeFromCodeCoverage]
             get
             {
-                return (short)230;
+                return 230;
             }
         }
 
@@ -775,7 +775,7 @@ namespace Ixmetro.SkiBindingAdjustment.ISO11088TibiaMethod
             [ExcludeFromCodeCoverage]
             get
             {
-                return (short)240;
+                return 240;
             }
         }
 
@@ -784,7 +784,7 @@ namespace Ixmetro.SkiBindingAdjustment.ISO11088TibiaMethod
             [ExcludeFromCodeCoverage]
             get
             {
-                return (short)250;
+                return 250;
             }
         }
 
@@ -793,7 +793,7 @@ namespace Ixmetro.SkiBindingAdjustment.ISO11088TibiaMethod
             [ExcludeFromCodeCoverage]
             get
             {
-                return (short)260;
+                return 260;
             }
         }
 
@@ -802,7 +802,7 @@ namespace Ixmetro.SkiBindingAdjustment.ISO11088TibiaMethod
             [ExcludeFromCodeCoverage]
             get
             {
-                return (short)270;
+                return 270;
             }
         }
 
@@ -811,7 +811,7 @@ namespace Ixmetro.SkiBindingAdjustment.ISO11088TibiaMethod
             [ExcludeFromCodeCoverage]
             get
             {
-                return (short)280;
+                return 280;
             }
         }
 
@@ -820,7 +820,7 @@ namespace Ixmetro.SkiBindingAdjustment.ISO11088TibiaMethod
             [ExcludeFromCodeCoverage]
             get
             {
-                return (short)290;
+                return 290;
             }
         }
 
@@ -829,7 +829,7 @@ namespace Ixmetro.SkiBindingAdjustment.ISO11088TibiaMethod
             [ExcludeFromCodeCoverage]
             get
             {
-                return (short)300;
+                return 300;
             }
         }
 
@@ -838,7 +838,7 @@ namespace Ixmetro.SkiBindingAdjustment.ISO11088TibiaMethod
             [ExcludeFromCodeCoverage]
             get
             {
-                return (short)310;
+                return 310;
             }
         }
 
@@ -847,7 +847,7 @@ namespace Ixmetro.SkiBindingAdjustment.ISO11088TibiaMethod
             [ExcludeFromCodeCoverage]
             get
             {
-                return (short)320;
+                return 320;
             }
         }
 
@@ -856,7 +856,7 @@ namespace Ixmetro.SkiBindingAdjustment.ISO11088TibiaMethod
             [ExcludeFromCodeCoverage]
             get
             {
-                return (short)330;
+                return 330;
             }
         }
 
@@ -865,7 +865,7 @@ namespace Ixmetro.SkiBindingAdjustment.ISO11088TibiaMethod
             [ExcludeFromCodeCoverage]
             get
             {
-                return (short)340;
+                return 340;
             }
         }
 
@@ -874,7 +874,7 @@ namespace Ixmetro.SkiBindingAdjustment.ISO11088TibiaMethod
             [ExcludeFromCodeCoverage]
             get
             {
-                return (short)350;
+                return 350;
             }
         }
 
@@ -883,7 +883,7 @@ namespace Ixmetro.SkiBindingAdjustment.ISO11088TibiaMethod
             [ExcludeFromCodeCoverage]
             get
             {
-                return (short)360;
+                return 360;
             }
         }
 
@@ -892,7 +892,7 @@ namespace Ixmetro.SkiBindingAdjustment.ISO11088TibiaMethod
             [ExcludeFromCodeCoverage]
             get
             {
-                return (short)370;
+                return 370;
             }
         }
 
@@ -901,7 +901,7 @@ namespace Ixmetro.SkiBindingAdjustment.ISO11088TibiaMethod
             [ExcludeFromCodeCoverage]
             get
             {
-                return (short)380;
+                return 380;
             }
         }
 

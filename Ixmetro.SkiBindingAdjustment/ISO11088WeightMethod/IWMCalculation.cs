@@ -508,10 +508,7 @@ namespace Ixmetro.SkiBindingAdjustment.ISO11088WeightMethod
             var weightRange              = IWMWeight.GetWeightRange(weight);
 
             // Calculate the presetting value
-            var result                   = CalculatePresettingValue(ageRange, heightRange, soleLengthRange, ts, tss, weightRange);
-
-            // Return result
-            return result;
+            return CalculatePresettingValue(ageRange, heightRange, soleLengthRange, ts, tss, weightRange);
         }
         #endregion
 
@@ -1678,10 +1675,7 @@ namespace Ixmetro.SkiBindingAdjustment.ISO11088WeightMethod
             var weightRange              = IWMWeight.GetWeightRange(weight);
 
             // Calculate the skier code
-            var result                   = CalculateSkierCode(ageRange, heightRange, ts, tss, weightRange);
-
-            // Return result
-            return result;
+            return CalculateSkierCode(ageRange, heightRange, ts, tss, weightRange);
         }
         #endregion
     }
