@@ -1,4 +1,4 @@
-// Stand-in for the Forms platform of the Android head (002 needs Xamarin.Android, which these machines lack).
+// Stand-in for the Forms platform of the Android head (it needs Xamarin.Android, which these machines lack).
 // It lets Xamarin.Forms run without a device: Device.PlatformServices for Android (main-thread work runs at
 // once, animations finish at once, named font sizes, text measured from its length), the phone idiom, system
 // resources, and the device's part in showing a page: each page shown is laid out at a phone's size with

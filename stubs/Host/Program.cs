@@ -1,4 +1,4 @@
-// Stand-in host for the Android head (002 needs Xamarin.Android): starts the app on the Forms platform
+// Stand-in host for the Android head (it needs Xamarin.Android): starts the app on the Forms platform
 // stand-in and shows its pages as text, reading the user's commands from standard input, one a line.
 using System;
 using Ixmetro.Stubs;
